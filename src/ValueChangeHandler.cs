@@ -1,0 +1,1 @@
+internal delegate bool ValueChangeHandler(RequestArgs args);
