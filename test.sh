@@ -3,8 +3,10 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/ZENDETIA-DR1000_F.Tests/ZENDETIA-DR1000_F.Tests.csproj -nologo -v q
-runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -n 1)"
 out=tests/ZENDETIA-DR1000_F.Tests/bin/Debug/net48
+# The runner sits beside the tests, so that Application.StartupPath is the folder that holds Language/.
+cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$out/"
+runner="$out/xunit.console.exe"
 status=0
 xvfb-run -a mono "$runner" "$out/ZENDETIA-DR1000_F.Tests.dll" -noshadow -parallel none "$@" | tee /tmp/xunit-run.log || status=$?
 # The plain closing line: "N passed, N failed".

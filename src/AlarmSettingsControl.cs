@@ -61,24 +61,24 @@ public sealed class AlarmSettingsControl : UserControl
     /// </summary>
     private void InitLanguageText()
     {
-        this.labelTitle.Text = RadioDataHelper.ButtonLabels[30];
-        this.labelName.Text = RadioDataHelper.ButtonLabels[35];
-        this.labelMode.Text = RadioDataHelper.ButtonLabels[31];
-        this.labelWay.Text = RadioDataHelper.ButtonLabels[33];
-        this.labelChannel.Text = RadioDataHelper.ButtonLabels[36];
-        this.labelAlarmDelay.Text = RadioDataHelper.ButtonLabels[34];
-        this.labelCancelDelay.Text = RadioDataHelper.ButtonLabels[37];
-        this.labelNoLevelTime.Text = RadioDataHelper.ButtonLabels[29];
-        this.numericUpDownCancelDelay.MaximumText = RadioDataHelper.ButtonLabels[32];
+        this.labelTitle.Text = RadioDataHelper.ButtonLabels["alarm_title"];
+        this.labelName.Text = RadioDataHelper.ButtonLabels["alarm_name"];
+        this.labelMode.Text = RadioDataHelper.ButtonLabels["alarm_type"];
+        this.labelWay.Text = RadioDataHelper.ButtonLabels["alarm_mode"];
+        this.labelChannel.Text = RadioDataHelper.ButtonLabels["alarm_channel"];
+        this.labelAlarmDelay.Text = RadioDataHelper.ButtonLabels["alarm_impolite_count"];
+        this.labelCancelDelay.Text = RadioDataHelper.ButtonLabels["alarm_polite_count"];
+        this.labelNoLevelTime.Text = RadioDataHelper.ButtonLabels["alarm_hot_mic_time"];
+        this.numericUpDownCancelDelay.MaximumText = RadioDataHelper.ButtonLabels["alarm_continuous"];
 
         //// 模式
         this.comboBoxMode.Items.Clear();
         this.comboBoxMode.Items.AddRange(new object[]
                                   {
-                                      RadioDataHelper.ButtonLabels[12],  //// 无
-                                      RadioDataHelper.ButtonLabels[25],  //// 连续电平
-                                      RadioDataHelper.ButtonLabels[13],  //// 热麦克
-                                      RadioDataHelper.ButtonLabels[14]   //// 导频音
+                                      RadioDataHelper.ButtonLabels["alarm_none"],  //// 无
+                                      RadioDataHelper.ButtonLabels["alarm_continuous_level"],  //// 连续电平
+                                      RadioDataHelper.ButtonLabels["alarm_hot_mic"],  //// 热麦克
+                                      RadioDataHelper.ButtonLabels["alarm_pilot_tone"]   //// 导频音
                                   });
 
         this.radioDataHelper.FitDropDownWidth(this.comboBoxMode);
@@ -87,9 +87,9 @@ public sealed class AlarmSettingsControl : UserControl
         this.comboBoxWay.Items.Clear();
         this.comboBoxWay.Items.AddRange(new object[]
                                   {
-                                       RadioDataHelper.ButtonLabels[26],  //// 音响告警
-                                       RadioDataHelper.ButtonLabels[15],  //// 音响与显示区告警
-                                       RadioDataHelper.ButtonLabels[16]   //// 发射抑制
+                                       RadioDataHelper.ButtonLabels["alarm_audible"],  //// 音响告警
+                                       RadioDataHelper.ButtonLabels["alarm_audible_display"],  //// 音响与显示区告警
+                                       RadioDataHelper.ButtonLabels["alarm_tx_inhibit"]   //// 发射抑制
                                   });
 
         this.radioDataHelper.FitDropDownWidth(this.comboBoxWay);

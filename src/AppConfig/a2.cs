@@ -20,13 +20,13 @@ public sealed class PropertyManager
 		List<ListItem> list = new List<ListItem>();
 		if (includeNone)
 		{
-			list.Add(new ListItem(ucId.ToString(), RadioDataHelper.ButtonLabels[0]));
+			list.Add(new ListItem(ucId.ToString(), RadioDataHelper.ButtonLabels["os_none"]));
 		}
 		foreach (AppConfig.Model.FIVE_TONE_MSG_T current in config.GetFiveToneMessages())
 		{
 			if (current.ucId != 255)
 			{
-				list.Add(new ListItem(current.ucId.ToString(), RadioDataHelper.ButtonLabels[1] + (current.ucId + 1).ToString()));
+				list.Add(new ListItem(current.ucId.ToString(), RadioDataHelper.ButtonLabels["os_message_prefix"] + (current.ucId + 1).ToString()));
 			}
 		}
 		return list;
@@ -36,7 +36,7 @@ public sealed class PropertyManager
 	{
 		byte ucId = 255;
 		List<ListItem> list = new List<ListItem>();
-		list.Add(new ListItem(ucId.ToString(), RadioDataHelper.ButtonLabels[0]));
+		list.Add(new ListItem(ucId.ToString(), RadioDataHelper.ButtonLabels["os_none"]));
 		foreach (AppConfig.Model.FIVE_TONE_CONTACT_T current in config.GetFiveToneContacts())
 		{
 			if (current.ucId != 255)
@@ -515,7 +515,7 @@ public sealed class PasswordDialog : Form
 	{
 		if (this.passwordTextBox.Text.Trim() == string.Empty)
 		{
-			BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.ButtonLabels[43]);
+			BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.ButtonLabels["tip_password_empty"]);
 			return;
 		}
 		RadioDataHelper.LastConfigText = this.passwordTextBox.Text.Trim();
@@ -530,10 +530,10 @@ public sealed class PasswordDialog : Form
 
 	private void ApplyTexts()
 	{
-		this.Text = RadioDataHelper.ButtonLabels[42];
-		this.label3.Text = RadioDataHelper.ButtonLabels[42];
-		this.okButton.Text = RadioDataHelper.ButtonLabels[44];
-		this.cancelButton.Text = RadioDataHelper.ButtonLabels[45];
+		this.Text = RadioDataHelper.ButtonLabels["pwd_title"];
+		this.label3.Text = RadioDataHelper.ButtonLabels["pwd_title"];
+		this.okButton.Text = RadioDataHelper.ButtonLabels["btn_ok"];
+		this.cancelButton.Text = RadioDataHelper.ButtonLabels["btn_cancel"];
 	}
 
 	protected override void Dispose(bool disposing)

@@ -27,6 +27,7 @@ public sealed class RadioDataHelper
     public static USB_DEVMSG_PARA_ RadioLimits;
     public static Model DefaultModel = new Model(StringResolver.ResolveString(1506471176), StringResolver.ResolveString(1506471190), StringResolver.ResolveString(1506471269));
     public static Dictionary<string, string> ButtonLabels = null;
+    public static Dictionary<string, string> CurrentText = null;
     public static int DefaultPort = 10086;
     public static IPAddress LocalAddress = IPAddress.Any;
     public static IntRange SupportedRange = new IntRange(400, 470);
@@ -1471,13 +1472,6 @@ public sealed class RadioDataHelper
                     if (mainForm.MdiChildren[i] is ConfigEditorForm)
                     {
                         if (((ConfigEditorForm)mainForm.MdiChildren[i]).GetFilePath() == path)
-                        {
-                            return true;
-                        }
-                    }
-                    else if (mainForm.MdiChildren[i] is DM037_TM8250D.Frm_Child)
-                    {
-                        if (((DM037_TM8250D.Frm_Child)mainForm.MdiChildren[i]).filePath == path)
                         {
                             return true;
                         }

@@ -36,7 +36,7 @@ public sealed partial class DtmfAutoReplyEditor : UserControl
 
         var model = manager.FindModel(manager.DecodeAsciiName(((ConfigEditorForm)ParentForm).Document.getConnectedDevice().ucDeviceInfo));
 
-        if (model.ModelCode == RadioDataHelper.ModelInfo.ModelCode)
+        if (model.ModelCode == RadioDataHelper.DefaultModel.ModelCode)
         {
             lb_AlarmMsg_Tec.Visible = true;
         }

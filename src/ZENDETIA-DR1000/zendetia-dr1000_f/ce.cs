@@ -1,14 +1,18 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Windows.Forms;
 
 internal static class AppLauncher
 {
 	[STAThread]
 	internal static void Launch()
 	{
-		ILInterpreter interpreter = CallDispatcher.cbk();
-		Stream manifestResourceStream = CallDispatcher.cbl();
-		string text = "!PR+:f@SX+";
-		interpreter.dfs(manifestResourceStream, text, null);
+		Application.EnableVisualStyles();
+		Application.SetCompatibleTextRenderingDefault(false);
+		LanguageManager.ApplyLanguageSetting();
+		RadioDataHelper.LocalAddress = IPAddress.Parse(DM037.Properties.Settings.Default.UDPIP);
+		RadioDataHelper.DefaultPort = DM037.Properties.Settings.Default.UDPPORT;
+		Application.Run(new MainWindow());
 	}
 }

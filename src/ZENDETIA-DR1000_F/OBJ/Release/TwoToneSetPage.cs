@@ -44,13 +44,13 @@ public sealed class TwoToneContactEditor : UserControl
     }
     private void ApplyLanguage()
     {
-        nameLabel.Text = RadioDataHelper.ButtonLabels["\uE81A\uE872\uE82A\uE87E\uE82A\uE870"];
-        sendFormatLabel.Text = RadioDataHelper.ButtonLabels["\uE81A\uE872\uE82A\uE87E\uE82B\uE87A"];
-        systemLabel.Text = RadioDataHelper.ButtonLabels["\uE82A\uE870\uE82A\uE87E\uE833\uE879"];
-        firstToneLabel.Text = RadioDataHelper.ButtonLabels["\uE824\uE87E\uE824\uE870\uE82D\uE879"];
-        secondToneLabel.Text = RadioDataHelper.ButtonLabels["\uE824\uE870\uE819\uE87F\uE814\uE878"];
-        saveButton.Text = RadioDataHelper.ButtonLabels["\uE97B\uE880\uE97B\uE87E\uE90B\uE879"];
-        returnButton.Text = RadioDataHelper.ButtonLabels["\uE81A\uE872\uE82A\uE878\uE82A\uE876\uE82A\uE82F\uE82A\uE826\uE82A\uE876"];
+        nameLabel.Text = RadioDataHelper.ButtonLabels["tt_contact_name"];
+        sendFormatLabel.Text = RadioDataHelper.ButtonLabels["tt_send_format"];
+        systemLabel.Text = RadioDataHelper.ButtonLabels["tt_system"];
+        firstToneLabel.Text = RadioDataHelper.ButtonLabels["tt_first_tone"];
+        secondToneLabel.Text = RadioDataHelper.ButtonLabels["tt_second_tone"];
+        saveButton.Text = RadioDataHelper.ButtonLabels["btn_save"];
+        returnButton.Text = RadioDataHelper.ButtonLabels["btn_return"];
     }
     #endregion Load }
     private void LoadLists()
@@ -76,7 +76,7 @@ public sealed class TwoToneContactEditor : UserControl
     }
     private void SaveButton_Click(object sender, System.EventArgs e)
     {
-        if (nameTextBox.Text.Trim() == string.Empty) { BFDX_MessageBox.ErrorMessage(ownerForm, RadioDataHelper.ButtonLabels["\uE97B\uE872\uE88A\uE879\uE826\uE879\uE89B\uE876\uE8BA\uE870\uE8BA\uE872\uE8A0\uE878\uE824\uE87E\uE91F\uE879\uE824\uE807"]); nameTextBox.Focus(); return; } if (twoToneService.ContactNameExists(nameTextBox.Text.Trim(), contact.ucId, config)) { BFDX_MessageBox.ErrorMessage(ownerForm, RadioDataHelper.ButtonLabels["\uE824\uE870\uE812\uE87F\uE814\uE878\uE831\uE87E\uE78A\uE879\uE97B\uE8B1\uE87F\uE8B5\uE87E\uE783\uE879\uE97B\uE872\uE8A0\uE87D\uE83B\uE879\uE82D\uE87F\uE82E\uE872\uE8A0\uE870\uE810\uE87F\uE801\uE871\uE824\uE82D\uE872\uE83A\uE872\uE869\uE82C\uE83E\uE830\uE97B\uE824\uE87E\uE799\uE879\uE83A\uE806\uE878\uE870\uE878\uE824\uE87E\uE807"]); nameTextBox.Focus(); return; } SaveContact(); this.ParentForm.Close();
+        if (nameTextBox.Text.Trim() == string.Empty) { BFDX_MessageBox.ErrorMessage(ownerForm, RadioDataHelper.ButtonLabels["tip_name_empty"]); nameTextBox.Focus(); return; } if (twoToneService.ContactNameExists(nameTextBox.Text.Trim(), contact.ucId, config)) { BFDX_MessageBox.ErrorMessage(ownerForm, RadioDataHelper.ButtonLabels["tip_name_exists"]); nameTextBox.Focus(); return; } SaveContact(); this.ParentForm.Close();
     }
     private void SendFormatComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
     {

@@ -64,19 +64,19 @@ public sealed class QuickCallSettingsPanel2 : UserControl
 
 	private void InitLabels()
 	{
-		this.onlineModeLabel.Text = RadioDataHelper.ButtonLabels[0];
-		this.onlineMsgLabel.Text = RadioDataHelper.ButtonLabels[1];
-		this.offlineMsgLabel.Text = RadioDataHelper.ButtonLabels[2];
-		this.quickTypeCallLabel.Text = RadioDataHelper.ButtonLabels[3];
-		this.signalTypeLabel.Text = RadioDataHelper.ButtonLabels[4];
-		this.callIndexLabel.Text = RadioDataHelper.ButtonLabels[5];
-		this.oneLabel.Text = RadioDataHelper.ButtonLabels[6];
-		this.twoLabel.Text = RadioDataHelper.ButtonLabels[7];
-		this.threeLabel.Text = RadioDataHelper.ButtonLabels[8];
-		this.fourLabel.Text = RadioDataHelper.ButtonLabels[9];
-		this.fiveLabel.Text = RadioDataHelper.ButtonLabels[10];
-		this.decodeTypeLabel.Text = RadioDataHelper.ButtonLabels[11];
-		this.currentLabel.Text = RadioDataHelper.ButtonLabels[12];
+		this.onlineModeLabel.Text = RadioDataHelper.ButtonLabels["qc2_online_mode"];
+		this.onlineMsgLabel.Text = RadioDataHelper.ButtonLabels["qc2_online_msg"];
+		this.offlineMsgLabel.Text = RadioDataHelper.ButtonLabels["qc2_offline_msg"];
+		this.quickTypeCallLabel.Text = RadioDataHelper.ButtonLabels["qc2_quick_call_type"];
+		this.signalTypeLabel.Text = RadioDataHelper.ButtonLabels["qc2_signal_type"];
+		this.callIndexLabel.Text = RadioDataHelper.ButtonLabels["qc2_call_index"];
+		this.oneLabel.Text = RadioDataHelper.ButtonLabels["qc2_one"];
+		this.twoLabel.Text = RadioDataHelper.ButtonLabels["qc2_two"];
+		this.threeLabel.Text = RadioDataHelper.ButtonLabels["qc2_three"];
+		this.fourLabel.Text = RadioDataHelper.ButtonLabels["qc2_four"];
+		this.fiveLabel.Text = RadioDataHelper.ButtonLabels["qc2_five"];
+		this.decodeTypeLabel.Text = RadioDataHelper.ButtonLabels["qc2_decode_type"];
+		this.currentLabel.Text = RadioDataHelper.ButtonLabels["qc2_current"];
 	}///<summary>初始化数据源</summary>
 
 	private void InitDataSources()
@@ -85,9 +85,9 @@ public sealed class QuickCallSettingsPanel2 : UserControl
 		this.onlineModeCombo.Items.Clear();
 		this.onlineModeCombo.Items.AddRange(new object[]
 		{
-			RadioDataHelper.ButtonLabels[100],
-			RadioDataHelper.ButtonLabels[13],
-			RadioDataHelper.ButtonLabels[14]
+			RadioDataHelper.ButtonLabels["qc2_mode_none"],
+			RadioDataHelper.ButtonLabels["qc2_mode_online"],
+			RadioDataHelper.ButtonLabels["qc2_mode_offline"]
 		});
 		this.dataHelper.FitDropDownWidth(this.onlineModeCombo);
 		this.oneTypeCombo.DisplayMember = "Key";
@@ -146,7 +146,7 @@ public sealed class QuickCallSettingsPanel2 : UserControl
 	public void ShowProperty(PROPERTY_T a)
 	{
 		this.property = a;
-        this.usrTitleLabel.Text = RadioDataHelper.ButtonLabels[0x1c] + " " + (this.property.ucId + 1).ToString();
+        this.usrTitleLabel.Text = RadioDataHelper.ButtonLabels["qc2_property"] + " " + (this.property.ucId + 1).ToString();
 		this.onlineModeCombo.SelectedIndex = (int)this.property.tPttProperty.ucOnlineMode;
 		this.OnlineModeCombo_SelectedIndexChanged(null, null);
 		this.onlineMsgCombo.SelectedValue = this.property.tPttProperty.ucOnlineMsgId.ToString();

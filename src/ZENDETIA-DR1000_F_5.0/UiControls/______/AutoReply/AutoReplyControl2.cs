@@ -43,7 +43,7 @@ public sealed class AutoReplyEditor : UserControl
         this.nudTimeInterval.MinimumText = RadioDataHelper.CurrentText[StringResolver.ResolveString(1506437279)];
         this.lbVIP.Text = RadioDataHelper.CurrentText[StringResolver.ResolveString(1506437354)];
         Model deviceInfo = helper.FindModel(helper.DecodeAsciiName(((ConfigEditorForm)this.ParentForm).Document.GetDeviceInfo().ucDeviceInfo));
-        this.lbVIP.Visible = deviceInfo.ModelCode == RadioDataHelper.ModelInfo.ModelCode ? true : false;
+        this.lbVIP.Visible = deviceInfo.ModelCode == RadioDataHelper.DefaultModel.ModelCode ? true : false;
     }
 
     /// <summary>
