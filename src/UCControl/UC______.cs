@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using JALBETIX_Common;
+using BFDX_Common;
 using AppConfig.Model;
 
 public sealed class ContactListControl2 : UserControl
@@ -150,7 +150,7 @@ public sealed class ContactListControl2 : UserControl
     //删除按钮点击
     private void btnDelete_Click(object sender, EventArgs e)
     {
-        if (JALBETIX_MessageBox.OKCancelMessage(this.fatherForm, RadioDataHelper.CurrentText[StringResolver.ResolveString(1506440993)]) 
+        if (BFDX_MessageBox.OKCancelMessage(this.fatherForm, RadioDataHelper.CurrentText[StringResolver.ResolveString(1506440993)]) 
             == DialogResult.OK)
         {
             TWO_TONE_CONTACT_T row = default(TWO_TONE_CONTACT_T);

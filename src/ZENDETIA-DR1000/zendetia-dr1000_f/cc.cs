@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using AppConfig.Model;
-using BFDX.Common;
+using BFDX_Common;
 
 public sealed class TwoToneManager
 {

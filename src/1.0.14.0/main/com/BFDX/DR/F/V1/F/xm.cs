@@ -6,7 +6,6 @@ using BFDX.Cryptography;
 using BFDX.IO;
 using BFDX.Windows.Forms;
 using BFDX.TcpUdpCommunication;
-using BFDX.SnNumber;
 
 
 using Component = System.ComponentModel.Component;
