@@ -54,22 +54,22 @@ public sealed class MainWindow : Form
 
     private void ApplyTexts()
     {
-        Text = RadioDataHelper.ButtonLabels["main_title"];
-        fileMenu.Text = RadioDataHelper.ButtonLabels["menu_file"];
-        newMenuItem.Text = RadioDataHelper.ButtonLabels["menu_new"];
-        openMenuItem.Text = RadioDataHelper.ButtonLabels["menu_open"];
-        saveMenuItem.Text = RadioDataHelper.ButtonLabels["menu_save"];
-        saveAsMenuItem.Text = RadioDataHelper.ButtonLabels["menu_save_as"];
-        exitMenuItem.Text = RadioDataHelper.ButtonLabels["menu_exit"];
-        radioMenu.Text = RadioDataHelper.ButtonLabels["menu_radio"];
-        readMenuItem.Text = RadioDataHelper.ButtonLabels["menu_read"];
-        writeMenuItem.Text = RadioDataHelper.ButtonLabels["menu_write"];
-        fontMenuItem.Text = RadioDataHelper.ButtonLabels["menu_font"];
-        modelBandMenuItem.Text = RadioDataHelper.ButtonLabels["menu_model_band"];
-        levelMenuItem.Text = RadioDataHelper.ButtonLabels["menu_level"];
-        settingsMenu.Text = RadioDataHelper.ButtonLabels["menu_settings"];
-        udpMenuItem.Text = RadioDataHelper.ButtonLabels["menu_udp"];
-        languageMenuItem.Text = RadioDataHelper.ButtonLabels["menu_language"];
+        Text = RadioDataHelper.ButtonLabels["mw_title"];
+        fileMenu.Text = RadioDataHelper.ButtonLabels["mw_file"];
+        newMenuItem.Text = RadioDataHelper.ButtonLabels["mw_new"];
+        openMenuItem.Text = RadioDataHelper.ButtonLabels["mw_open"];
+        saveMenuItem.Text = RadioDataHelper.ButtonLabels["mw_save"];
+        saveAsMenuItem.Text = RadioDataHelper.ButtonLabels["mw_save_as"];
+        exitMenuItem.Text = RadioDataHelper.ButtonLabels["mw_exit"];
+        radioMenu.Text = RadioDataHelper.ButtonLabels["mw_radio"];
+        readMenuItem.Text = RadioDataHelper.ButtonLabels["mw_read"];
+        writeMenuItem.Text = RadioDataHelper.ButtonLabels["mw_write"];
+        fontMenuItem.Text = RadioDataHelper.ButtonLabels["mw_font"];
+        modelBandMenuItem.Text = RadioDataHelper.ButtonLabels["mw_model_band"];
+        levelMenuItem.Text = RadioDataHelper.ButtonLabels["mw_level"];
+        settingsMenu.Text = RadioDataHelper.ButtonLabels["mw_settings"];
+        udpMenuItem.Text = RadioDataHelper.ButtonLabels["mw_udp"];
+        languageMenuItem.Text = RadioDataHelper.ButtonLabels["mw_language"];
         languageMenuItem.DropDownItems.Clear();
         foreach (var language in LanguageManager.Translations)
         {

@@ -834,6 +834,8 @@ public sealed class ConfigEditorForm : Form
 
     private void AddPanel(Control panel, TreeNode node)
     {
+        if (!IsTitlePanelNode(node.Name))
+            panel.Name = node.Name;
         splitContainer.Panel2.Controls.Add(panel);
         panel.Dock = DockStyle.Fill;
         ShowOnlyPanel(node.Name.ToString());
