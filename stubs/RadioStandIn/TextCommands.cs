@@ -1,0 +1,109 @@
+// Plain UTF-8 text commands of the radio stand-in (see Radio.cs): the level-tuning window's commands
+// (MessageFrameBuilder.EncodeNamedInt, EncodeNamedValueWithIndex, EncodeNamedValue,
+// EncodeStatusQuery, EncodeInfoQuery, BuildDashedFrame) and DeviceProgrammer.PingDevice.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+
+namespace RadioStandIn
+{
+    public static class TextCommands
+    {
+        // The command words: the program's string-table values of the ids named beside each.
+        // They must equal those values; the ones here are provisional until the table fixes them.
+        public const string Get = "get ";          // 1506473013, EncodeNamedInt: Get + field
+        public const string Set = "set ";          // 1506472960, EncodeNamedValueWithIndex: Set + field [+ " " + level] + " " + position
+        public const string Auto = "run";          // 1506473170, EncodeNamedValue: Auto + field [+ " " + level]
+        public const string Status = "status?";    // 1506473180, EncodeStatusQuery
+        public const string Info = "info";         // 1506473002, EncodeInfoQuery (sent on close)
+        public const string Model = "model ";      // 1506473815, BuildDashedFrame: Model + model + " " + lo + " " + hi
+        public const string Ping = "ping";         // 1506471227, PingDevice
+        public const string Error = "ERR";         // 1506431235, the error token the program looks for in replies
+        public const string Ok = "OK";             // any reply without the error token
+        public const string ModelDone = "UpLoad_OK";   // DeviceConfigForm's expected reply to the model command
+
+        public static Dictionary<string, Func<string, byte[]>> DefaultHandlers(Radio radio)
+        {
+            return new Dictionary<string, Func<string, byte[]>>
+            {
+                { Get, rest => GetLevels(radio, rest) },
+                { Set, rest => SetLevel(radio, rest) },
+                { Auto, rest => Text(Ok) },
+                { Status, rest => Text(Ok) },
+                { Info, rest => Text(Ok) },
+                { Model, rest => SetModel(radio, rest) },
+                { Ping, rest => new byte[] { 0x06 } },
+            };
+        }
+
+        /// <summary>The text of a message that is plain UTF-8 without control characters; else null.</summary>
+        public static string AsText(byte[] m)
+        {
+            try
+            {
+                string s = new UTF8Encoding(false, true).GetString(m);
+                return s.Length > 0 && s.All(c => c >= ' ' && c != '\x7F') ? s : null;
+            }
+            catch (ArgumentException) { return null; }
+        }
+
+        public static byte[] Handle(Radio radio, string text, out string what)
+        {
+            string word = radio.TextHandlers.Keys.Where(w => w.Length > 0 && text.StartsWith(w, StringComparison.Ordinal))
+                .OrderByDescending(w => w.Length).FirstOrDefault();
+            what = "text \"" + text + "\"";
+            return word == null ? new byte[] { 0x15 } : radio.TextHandlers[word](text.Substring(word.Length).Trim());
+        }
+
+        /// <summary>The level table of a field, six levels spread over the band the first time.</summary>
+        public static List<LevelPair> LevelsOf(Radio radio, string field)
+        {
+            List<LevelPair> list;
+            if (!radio.Levels.TryGetValue(field, out list))
+            {
+                int lo = radio.StartMHz, hi = radio.EndMHz;
+                list = Enumerable.Range(0, 6).Select(i => new LevelPair(lo + i * (hi - lo) / 5, 128)).ToList();
+                radio.Levels[field] = list;
+            }
+            return list;
+        }
+
+        // "<field> L1 C1 ... Ln Cn", single spaces; integer levels parse in any culture on the PC.
+        static byte[] GetLevels(Radio radio, string rest)
+        {
+            string field = Words(rest).FirstOrDefault() ?? "";
+            return Text(field + string.Concat(LevelsOf(radio, field).Select(p =>
+                " " + p.Level.ToString("0.###", CultureInfo.InvariantCulture) + " " + p.Code)));
+        }
+
+        static byte[] SetLevel(Radio radio, string rest)
+        {
+            string[] w = Words(rest);
+            double level;
+            int code;
+            if (w.Length < 2 || !int.TryParse(w[w.Length - 1], out code)) return Text(Error);
+            List<LevelPair> list = LevelsOf(radio, w[0]);
+            LevelPair pair = w.Length == 2 ? list.FirstOrDefault()
+                : double.TryParse(w[1].Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out level)
+                    ? list.FirstOrDefault(p => Math.Abs(p.Level - level) < 0.005) : null;
+            if (pair == null) return Text(Error);
+            pair.Code = code;
+            return Text(Ok);
+        }
+
+        static byte[] SetModel(Radio radio, string rest)
+        {
+            string[] w = Words(rest);
+            ushort lo, hi;
+            if (w.Length != 3 || !ushort.TryParse(w[1], out lo) || !ushort.TryParse(w[2], out hi)) return Text(Error);
+            radio.SetModel(w[0], lo, hi);
+            return Text(ModelDone);
+        }
+
+        static string[] Words(string s) { return s.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries); }
+
+        static byte[] Text(string s) { return Encoding.UTF8.GetBytes(s); }
+    }
+}
