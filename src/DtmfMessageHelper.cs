@@ -1,5 +1,5 @@
 using BFDX_Common;
-using DM037.Model;
+using AppConfig.Model;
 using System;
 using System.Collections.Generic;
 

@@ -9,7 +9,7 @@ using BFDX.Cryptography;
 using BFDX.IO.USB;
 using BFDX.TcpUdpCommunication;
 using BFDX_Common;
-using DM037.Model;
+using AppConfig.Model;
 using DM037.Properties;
 
 /// <summary>

@@ -5,7 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Net;
-using DM037.Model;
+using AppConfig.Model;
 using BFDX_Common;
 using BFDX.Cryptography;
 

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DM037.Model;
+using AppConfig.Model;
 
 public sealed class GroupEditor : UserControl
 {

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DM037.Model;
+using AppConfig.Model;
 
 public sealed class ModelRangeDialog : Form
 {

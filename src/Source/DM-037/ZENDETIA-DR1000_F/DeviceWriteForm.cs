@@ -1,7 +1,7 @@
 using BFDX.IO.USB;
 using BFDX.Windows.Forms;
 using BFDX_Common;
-using DM037.Model;
+using AppConfig.Model;
 using DM037.Properties;
 using DM037_TM8250D.Controls;
 using DM037_TM8250D.Data;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using BFDX.IO.USB;
 using BFDX_Common;
 using System.Drawing.Drawing2D;
-using DM037.Model;
+using AppConfig.Model;
 using DM037.Properties;
 
 public sealed class MainForm : System.Windows.Forms.Form

@@ -1,4 +1,4 @@
-using DM037.Model;
+using AppConfig.Model;
 using System.Collections.Generic;
 
 public sealed class ContactStore

@@ -1,6 +1,6 @@
 using BFDX.IO.USB;
 using BFDX_Common;
-using DM037.Model;
+using AppConfig.Model;
 using DM037.Properties;
 using System;
 using System.Windows.Forms;
@@ -54,7 +54,7 @@ public sealed partial class DeviceConfigForm : Form
         System.Drawing.Graphics g = comboBox.CreateGraphics();
         for (int i = 0; i < comboBox.Items.Count; i++)
         {
-            DM037.Model.Model model = (DM037.Model.Model)comboBox.Items[i];
+            AppConfig.Model.Model model = (AppConfig.Model.Model)comboBox.Items[i];
             string text = model.ProductName;
             System.Drawing.Size size = g.MeasureString(text, comboBox.Font).ToSize();
             if (size.Width > maxWidth)
@@ -121,7 +121,7 @@ public sealed partial class DeviceConfigForm : Form
     {
         if (programmer.VerifyDevice(this) && programmer.ConnectAndLoad(this, this, config))
         {
-            DM037.Model.Model model = dataHelper.FindModel(dataHelper.DecodeAsciiName(config.GetDeviceInfo().ucDeviceInfo));
+            AppConfig.Model.Model model = dataHelper.FindModel(dataHelper.DecodeAsciiName(config.GetDeviceInfo().ucDeviceInfo));
             if (model == null)
             {
                 model = dataHelper.GetModelList()[0];
@@ -184,7 +184,7 @@ public sealed partial class DeviceConfigForm : Form
 
     private void cmdRead_Click(object sender, EventArgs e)
     {
-        var model = (DM037.Model.Model)this.cmbModel.SelectedItem;
+        var model = (AppConfig.Model.Model)this.cmbModel.SelectedItem;
         var bytes = frameBuilder.BuildDashedFrame(model.ModelCode, this.cmbFreq.SelectedItem.ToString());
         programmer.ReceivedData = null;
         programmer.SendFrame(bytes);
@@ -217,7 +217,7 @@ public sealed partial class DeviceConfigForm : Form
 
     private void cmbModel_SelectedIndexChanged(object sender, EventArgs e)
     {
-        var model = (DM037.Model.Model)cmbModel.SelectedItem;
+        var model = (AppConfig.Model.Model)cmbModel.SelectedItem;
         cmbFreq.DataSource = dataHelper.GetFrequencyRanges(model.ModelCode);
     }
 
