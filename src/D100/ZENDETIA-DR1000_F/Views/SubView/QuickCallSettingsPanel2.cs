@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using AppConfig.Model;
 using System.Drawing;
 using System.ComponentModel;
-using TM8250D;
-using TM8250D.Model;
 
 public sealed class QuickCallSettingsPanel2 : UserControl
 {

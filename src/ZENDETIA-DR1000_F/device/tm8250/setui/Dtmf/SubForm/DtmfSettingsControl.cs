@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using AppConfig.Model;
 using BFDX.Windows.Forms;
-using TM8250D.Model;
 
 public sealed class DtmfSettingsControl : UserControl
 {
