@@ -567,7 +567,7 @@ public sealed class ConfigEditorForm : Form
             }
             else if (name == StringResolver.ResolveString(1506412475))
             {
-                AREA_T area = channelBuilder.dwx(areaManager.NextAreaId(Document), Document);
+                AREA_T area = channelBuilder.BuildArea(areaManager.NextAreaId(Document), Document);
                 newNode = AddItemNode(selected, dataHelper.DecodeUnicodeName(area.ucnName), area.ucId, StringResolver.ResolveString(1506420352), 9);
                 Document.GetAreas().Add(area);
             }
@@ -611,7 +611,7 @@ public sealed class ConfigEditorForm : Form
             }
             else if (name == StringResolver.ResolveString(1506412009))
             {
-                ROAM_T roam = channelBuilder.dwz(roamListBuilder.FindFreeRoamId(Document), Document);
+                ROAM_T roam = channelBuilder.BuildRoam(roamListBuilder.FindFreeRoamId(Document), Document);
                 newNode = AddItemNode(selected, dataHelper.DecodeUnicodeName(roam.ucnName), roam.ucId, StringResolver.ResolveString(1506414415), 0);
                 Document.GetRoams().Add(roam);
             }

@@ -107,6 +107,44 @@ public sealed class ChannelConfigBuilder
     }
     #endregion
 
+    #region  区域与漫游列表默认值初始化
+    /// <summary>
+    /// 区域
+    /// </summary>
+    /// <param name="Id">区域ID</param>
+    /// <returns></returns>
+    public AREA_T BuildArea(byte Id, RadioConfig GALNETRA)
+    {
+        AREA_T tmpArea = new AREA_T();
+        tmpArea.ucId = Id;
+        tmpArea.ucnChId = new ushort[16] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
+
+        AreaManager tmpAm = new AreaManager();
+        string str = tmpAm.CreateUniqueAreaName(GALNETRA);
+        tmpArea.ucnName = CommonUpdata.EncodeUnicodeName(str, 33);
+        return tmpArea;
+    }
+
+    /// <summary>
+    /// 漫游列表
+    /// </summary>
+    /// <param name="Id">漫游列表ID</param>
+    /// <returns></returns>
+    public ROAM_T BuildRoam(byte Id, RadioConfig GALNETRA)
+    {
+        ROAM_T tmpRoam = new ROAM_T();
+        tmpRoam.ucId = Id;
+        tmpRoam.ucIdNum = 0;
+        tmpRoam.ucRSSINum = 100;
+        tmpRoam.ucnChId = new ushort[16] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
+
+        RoamListBuilder tmpRl = new RoamListBuilder();
+        string str = tmpRl.NextRoamName(GALNETRA);
+        tmpRoam.ucnName = CommonUpdata.EncodeUnicodeName(str, 33);
+        return tmpRoam;
+    }
+    #endregion
+
     #region 数字头部标
     /// <summary>
     /// 数字头部标
@@ -374,10 +412,10 @@ public sealed class ChannelConfigBuilder
         FIVE_TONE_CONTACT_T TmpDflFiveToneCallMethod = new FIVE_TONE_CONTACT_T();
         TmpDflFiveToneCallMethod.ucId = Id;
         ContactStore tdi = new ContactStore();
-        TmpDflFiveToneCallMethod.ucSortId = tdi.NextFreeSortId(GALNETRA);
+        TmpDflFiveToneCallMethod.ucSortId = tdi.GetNewId(GALNETRA);
 
         TmpDflFiveToneCallMethod.ucnFiveToneCode = CommonUpdata.EncodeAsciiName((tdi.GetMaxFiveToneCode(GALNETRA) + 1).ToString(), 8);
-        string str = tdi.NextUniqueName(GALNETRA);
+        string str = tdi.GetNextFSName(GALNETRA);
         TmpDflFiveToneCallMethod.ucnName = CommonUpdata.EncodeUnicodeName(str, 33);
 
         return TmpDflFiveToneCallMethod;

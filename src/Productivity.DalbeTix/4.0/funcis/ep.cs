@@ -201,7 +201,7 @@ public sealed class DtmfContactManager
     {
         if (config.GetDtmfContacts().Count > 1)
         {
-            IList<DTMF_CONTACT_T> _Neworder = new ListSorter<DTMF_CONTACT_T>(config.GetDtmfContacts(), "dtmfName").dqw();
+            IList<DTMF_CONTACT_T> _Neworder = new SimpleComparer<DTMF_CONTACT_T>(config.GetDtmfContacts(), "dtmfName").Order();
             config.SetAnalogAlarmSystems(_Neworder);
         }
     }
@@ -213,7 +213,7 @@ public sealed class DtmfContactManager
     {
         if (config.GetDtmfContacts().Count > 1)
         {
-            IList<DTMF_CONTACT_T> _Neworder = new ListSorter<DTMF_CONTACT_T>(config.GetDtmfContacts(), "dtmfName").dqw();
+            IList<DTMF_CONTACT_T> _Neworder = new SimpleComparer<DTMF_CONTACT_T>(config.GetDtmfContacts(), "dtmfName").Order();
             config.SetAnalogAlarmSystems(_Neworder);
 
             this.ReassignSortIds(config);

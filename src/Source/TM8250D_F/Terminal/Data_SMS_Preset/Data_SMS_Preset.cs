@@ -128,7 +128,7 @@ public sealed class PresetEditor : System.Windows.Forms.UserControl
 
     void DataSmsPreset_Load( object sender , EventArgs e )
     {
-        _DeviceInfo = _DataWork.FindModel( _DataWork.GetModeShortName( ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dza().ucDeviceInfo ) );
+        _DeviceInfo = _DataWork.FindModel( _DataWork.DecodeAsciiName( ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dza().ucDeviceInfo ) );
 
         //Preset_messageの最大バイト数
         SmsPresetStrings.MaxInputLength = 140;

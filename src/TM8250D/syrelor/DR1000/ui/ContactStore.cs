@@ -122,6 +122,20 @@ public sealed class ContactStore
         return a;
     }
 
+    public int GetMaxFiveToneCode(RadioConfig f)
+    {
+        int max = 0;
+        int code;
+        foreach (FIVE_TONE_CONTACT_T item in f.GetFiveToneContacts())
+        {
+            if (int.TryParse(dataHelper.DecodeAsciiName(item.ucnFiveToneCode), out code) && code > max)
+            {
+                max = code;
+            }
+        }
+        return max;
+    }
+
     public void SortFS(RadioConfig f)
     {
         if (f.GetFiveToneContacts().Count > 1)

@@ -47,7 +47,7 @@ public sealed class RadioBaseSettingsPanel : UserControl
 
     private void Uc_dmr_base_set_Load(object sender, EventArgs e)
     {
-        m_mode = m_ini_data.FindModel(m_ini_data.ConvertAbbreviations(((ConfigEditorForm)ParentForm).Document.GetDeviceInfo().ucDeviceInfo));
+        m_mode = m_ini_data.FindModel(m_ini_data.DecodeAsciiName(((ConfigEditorForm)ParentForm).Document.GetDeviceInfo().ucDeviceInfo));
         SetLanguage();//数字对讲基础设置控件语言重设
         cmb_voiceType.Items.Clear();
         cmb_voiceType.Items.AddRange(new object[] { RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506439501)], RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506439512)], RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506439331)] });

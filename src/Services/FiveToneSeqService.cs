@@ -1,0 +1,80 @@
+using AppConfig.Model;
+
+/// <summary>The 5-tone sequences of a configuration: save, next free id, find and remove.</summary>
+public sealed class FiveToneSeqService
+{
+    /// <summary>Saves a sequence over the one with its id, or adds it under a free id when its id is 255.</summary>
+    public void jr(FIVE_TONE_SEQUENCE_T sequence, RadioConfig config)
+    {
+        if (sequence.ucId == 255)
+        {
+            sequence.ucId = jr(config);
+            config.GetFiveToneSequences().Add(sequence);
+            return;
+        }
+        int index = FindIndex(sequence.ucId, config);
+        if (index >= 0)
+        {
+            config.GetFiveToneSequences()[index] = sequence;
+        }
+    }
+
+    /// <summary>Removes a sequence; the messages that used it move to the first sequence left.</summary>
+    public void jr(byte id, RadioConfig config)
+    {
+        int index = FindIndex(id, config);
+        if (index >= 0)
+        {
+            config.GetFiveToneSequences().RemoveAt(index);
+        }
+        byte first = config.GetFiveToneSequences()[0].ucId;
+        for (int i = 0; i < config.GetFiveToneMessages().Count; i++)
+        {
+            FIVE_TONE_MSG_T message = config.GetFiveToneMessages()[i];
+            if (message.ucFstSequenceId == id)
+            {
+                message.ucFstSequenceId = first;
+            }
+            if (message.ucSecSequenceId == id)
+            {
+                message.ucSecSequenceId = first;
+            }
+            if (message.ucThdSequenceId == id)
+            {
+                message.ucThdSequenceId = first;
+            }
+            config.GetFiveToneMessages()[i] = message;
+        }
+    }
+
+    /// <summary>First unused sequence id.</summary>
+    public byte jr(RadioConfig config)
+    {
+        for (int i = 0; i < 32; i++)
+        {
+            if (FindIndex((byte)i, config) < 0)
+            {
+                return (byte)i;
+            }
+        }
+        return 0;
+    }
+
+    public FIVE_TONE_SEQUENCE_T dtf(byte id, RadioConfig config)
+    {
+        int index = FindIndex(id, config);
+        return index >= 0 ? config.GetFiveToneSequences()[index] : default(FIVE_TONE_SEQUENCE_T);
+    }
+
+    private int FindIndex(byte id, RadioConfig config)
+    {
+        for (int i = 0; i < config.GetFiveToneSequences().Count; i++)
+        {
+            if (config.GetFiveToneSequences()[i].ucId == id)
+            {
+                return i;
+            }
+        }
+        return -1;
+    }
+}

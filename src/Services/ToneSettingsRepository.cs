@@ -1,0 +1,77 @@
+using AppConfig.Model;
+
+/// <summary>The 2-tone systems of a configuration: next free name and id, find and remove.</summary>
+public sealed class ToneSettingsRepository
+{
+    private RadioDataHelper helper = new RadioDataHelper();
+
+    /// <summary>The first "name_N" that no 2-tone system has.</summary>
+    public string NextSystemName(RadioConfig config)
+    {
+        string name = string.Empty;
+        for (int i = 0; i < 32; i++)
+        {
+            name = RadioDataHelper.CurrentText["tt_system_name"] + "_" + (i + 1).ToString();
+            bool used = false;
+            foreach (TWO_TONE_SYS_T system in config.GetTwoToneSystems())
+            {
+                used |= helper.DecodeUnicodeName(system.tTwoToneBaseSet.ucnName) == name;
+            }
+            if (!used)
+            {
+                break;
+            }
+        }
+        return name;
+    }
+
+    /// <summary>Removes a system; the 2-tone contacts that used it are left with none (255).</summary>
+    public void cba(byte id, RadioConfig config)
+    {
+        int index = FindIndex(id, config);
+        if (index >= 0)
+        {
+            config.GetTwoToneSystems().RemoveAt(index);
+        }
+        for (int i = 0; i < config.GetTwoToneContacts().Count; i++)
+        {
+            TWO_TONE_CONTACT_T contact = config.GetTwoToneContacts()[i];
+            if (contact.ucTwoToneSys == id)
+            {
+                contact.ucTwoToneSys = 255;
+                config.GetTwoToneContacts()[i] = contact;
+            }
+        }
+    }
+
+    /// <summary>First unused system id.</summary>
+    public byte cba(RadioConfig config)
+    {
+        for (int i = 0; i < 4; i++)
+        {
+            if (FindIndex((byte)i, config) < 0)
+            {
+                return (byte)i;
+            }
+        }
+        return 0;
+    }
+
+    public TWO_TONE_SYS_T dyc(byte id, RadioConfig config)
+    {
+        int index = FindIndex(id, config);
+        return index >= 0 ? config.GetTwoToneSystems()[index] : default(TWO_TONE_SYS_T);
+    }
+
+    private int FindIndex(byte id, RadioConfig config)
+    {
+        for (int i = 0; i < config.GetTwoToneSystems().Count; i++)
+        {
+            if (config.GetTwoToneSystems()[i].ucId == id)
+            {
+                return i;
+            }
+        }
+        return -1;
+    }
+}
