@@ -1,0 +1,68 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+/// <summary>Runs test bodies as the program runs its windows: on one STA thread, with the
+/// catalog loaded, and answers modal dialogs from a timer on that thread.</summary>
+internal static class Ui
+{
+    public static void Run(Action body)
+    {
+        Exception failure = null;
+        Thread thread = new Thread(() =>
+        {
+            try
+            {
+                if (RadioDataHelper.ButtonLabels == null)
+                {
+                    LanguageManager.ApplyLanguageSetting();
+                }
+                body();
+            }
+            catch (Exception e)
+            {
+                failure = e;
+            }
+        });
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        thread.Join();
+        if (failure != null)
+        {
+            throw new Exception(failure.Message, failure);
+        }
+    }
+
+    /// <summary>When a form of type T opens, runs the answer on it (once).</summary>
+    public static void Answer<T>(Action<T> answer) where T : Form
+    {
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form is T && form.Visible)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    answer((T)form);
+                    return;
+                }
+            }
+        };
+        timer.Start();
+    }
+
+    /// <summary>A private field of a window, such as one of its controls.</summary>
+    public static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+    }
+
+    /// <summary>Calls a private handler of a window, as its control would.</summary>
+    public static object Call(object owner, string name, params object[] args)
+    {
+        return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+    }
+}
