@@ -8,8 +8,10 @@ out=tests/ZENDETIA-DR1000_F.Tests/bin/Debug/net48
 cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$out/"
 runner="$out/xunit.console.exe"
 status=0
-xvfb-run -a mono "$runner" "$out/ZENDETIA-DR1000_F.Tests.dll" -noshadow -parallel none "$@" | tee /tmp/xunit-run.log || status=$?
+log="$(mktemp)"
+xvfb-run -a mono "$runner" "$out/ZENDETIA-DR1000_F.Tests.dll" -noshadow -parallel none "$@" | tee "$log" || status=$?
 # The plain closing line: "N passed, N failed".
-sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' /tmp/xunit-run.log | tail -n 1 |
+sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' "$log" | tail -n 1 |
   while read -r total errors failed skipped; do echo "$((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"; done
+rm -f "$log"
 exit $status

@@ -54,6 +54,35 @@ internal static class Ui
         timer.Start();
     }
 
+    /// <summary>When a message box opens, hands its texts to the answer and closes it (once).</summary>
+    public static void AnswerMessageBox(Action<string> answer)
+    {
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.GetType().Name.Contains("MessageBox") && form.Visible)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    string texts = form.Text;
+                    foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                    {
+                        if (field.FieldType == typeof(string))
+                        {
+                            texts += "\n" + field.GetValue(form);
+                        }
+                    }
+                    answer(texts);
+                    form.Close();
+                    return;
+                }
+            }
+        };
+        timer.Start();
+    }
+
     /// <summary>A private field of a window, such as one of its controls.</summary>
     public static T Field<T>(object owner, string name)
     {

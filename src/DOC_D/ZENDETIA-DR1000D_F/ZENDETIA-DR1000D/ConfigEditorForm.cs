@@ -1461,7 +1461,7 @@ public sealed class ConfigEditorForm : Form
         treeView.TabIndex = 0;
         treeView.AfterSelect += new TreeViewEventHandler(TreeView_AfterSelect);
         treeView.NodeMouseClick += new TreeNodeMouseClickEventHandler(TreeView_NodeMouseClick);
-        imageList.ImageStream = ((ImageListStreamer)(resources.GetObject(StringResolver.ResolveString(1506412227))));
+        imageList.Images.AddStrip(new System.Drawing.Bitmap(16 * 14, 16)); // the tree images are not in the repository: 14 blank ones
         imageList.TransparentColor = System.Drawing.Color.Transparent;
         imageList.Images.SetKeyName(0, StringResolver.ResolveString(1506412064));
         imageList.Images.SetKeyName(1, StringResolver.ResolveString(1506412081));

@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using AppConfig.Model;
+using Xunit;
+
+public class MainWindowTests
+{
+    [Fact]
+    public void NewThenSaveThenOpenBringsTheDocumentBack()
+    {
+        Ui.Run(() =>
+        {
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                Ui.Answer<ModelRangeDialog>(dialog =>
+                {
+                    Ui.Field<ComboBox>(dialog, "rangeComboBox").SelectedItem = "136-174";
+                    Ui.Call(dialog, "okButton_Click", null, EventArgs.Empty);
+                });
+                main.NewDocument();
+                ConfigEditorForm child = (ConfigEditorForm)main.MdiChildren[0];
+                Assert.Equal(136, child.Document.GetDeviceInfo().usStartSupportFreq);
+                GENERAL_PARA_T general = child.Document.GetGeneralParameters();
+                general.ucVoiceLevel = 5;
+                general.ucLanguageType = 1; // the file format keeps no other language type (RadioFrameParser)
+                child.Document.SetGeneralParameters(general);
+                string path = child.GetFilePath();
+                try
+                {
+                    main.SaveDocument(child);
+                    ConfigEditorForm opened = main.OpenFile(path);
+                    RadioDataHelper helper = new RadioDataHelper();
+                    Assert.Equal(helper.ComputeConfigChecksum(child.Document), helper.ComputeConfigChecksum(opened.Document));
+                    Assert.Equal(174, opened.Document.GetDeviceInfo().usEndSupportFreq);
+                    Assert.Equal(5, opened.Document.GetGeneralParameters().ucVoiceLevel);
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        });
+    }
+
+    [Fact]
+    public void OpeningAFileThatIsNoConfigurationShowsTheErrorAndOpensNoChild()
+    {
+        Ui.Run(() =>
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "not a configuration\n");
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                string shown = null;
+                Ui.AnswerMessageBox(texts => shown = texts);
+                Assert.Null(main.OpenFile(path));
+                Assert.Empty(main.MdiChildren);
+                Assert.Contains(RadioDataHelper.ButtonLabels["tip_file_read_fail"], shown);
+            }
+            File.Delete(path);
+        });
+    }
+
+    [Fact]
+    public void CancellingNewChangesNothing()
+    {
+        Ui.Run(() =>
+        {
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                Ui.Answer<ModelRangeDialog>(dialog => Ui.Call(dialog, "cancelButton_Click", null, EventArgs.Empty));
+                main.NewDocument();
+                Assert.Empty(main.MdiChildren);
+            }
+        });
+    }
+}
