@@ -151,7 +151,7 @@ internal sealed class ChannelValueHolder
 
     private void RaiseValueChanged(RequestArgs args)
     {
-        if ((this.valueChanged != null) && (args.it() != NoSelection()))
+        if ((this.valueChanged != null) && (args.GetSelection() != NoSelection()))
         {
             this.valueChanged(args);
         }

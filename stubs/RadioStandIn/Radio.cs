@@ -25,11 +25,13 @@ using System.Threading;
 
 namespace RadioStandIn
 {
-    /// <summary>One (level, code) pair of a level table: the level in MHz and the slider position.</summary>
+    /// <summary>One (level, code) pair of a level table: the level in MHz and the slider position;
+    /// Auto while the level-tuning window's auto adjustment of it runs.</summary>
     public sealed class LevelPair
     {
         public double Level;
         public int Code;
+        public bool Auto;
         public LevelPair(double level, int code) { Level = level; Code = code; }
     }
 

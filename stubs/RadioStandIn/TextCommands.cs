@@ -30,8 +30,8 @@ namespace RadioStandIn
             {
                 { Get, rest => GetLevels(radio, rest) },
                 { Set, rest => SetLevel(radio, rest) },
-                { Auto, rest => Text(Ok) },
-                { Status, rest => Text(Ok) },
+                { Auto, rest => StartAuto(radio, rest) },
+                { Status, rest => StopAuto(radio) },
                 { Info, rest => Text(Ok) },
                 { Model, rest => SetModel(radio, rest) },
                 { Ping, rest => new byte[] { 0x06 } },
@@ -78,19 +78,43 @@ namespace RadioStandIn
                 " " + p.Level.ToString("0.###", CultureInfo.InvariantCulture) + " " + p.Code)));
         }
 
+        // Set + field [+ level] + position: the pair of that level (the first without one) takes the position.
         static byte[] SetLevel(Radio radio, string rest)
         {
             string[] w = Words(rest);
-            double level;
             int code;
-            if (w.Length < 2 || !int.TryParse(w[w.Length - 1], out code)) return Text(Error);
-            List<LevelPair> list = LevelsOf(radio, w[0]);
-            LevelPair pair = w.Length == 2 ? list.FirstOrDefault()
-                : double.TryParse(w[1].Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out level)
-                    ? list.FirstOrDefault(p => Math.Abs(p.Level - level) < 0.005) : null;
+            if (w.Length < 2 || w.Length > 3 || !int.TryParse(w[w.Length - 1], out code)) return Text(Error);
+            LevelPair pair = PairOf(radio, w[0], w.Length == 3 ? w[1] : null);
             if (pair == null) return Text(Error);
             pair.Code = code;
             return Text(Ok);
+        }
+
+        // Auto + field [+ level]: the auto adjustment of that pair starts.
+        static byte[] StartAuto(Radio radio, string rest)
+        {
+            string[] w = Words(rest);
+            LevelPair pair = w.Length < 1 || w.Length > 2 ? null : PairOf(radio, w[0], w.Length == 2 ? w[1] : null);
+            if (pair == null) return Text(Error);
+            pair.Auto = true;
+            return Text(Ok);
+        }
+
+        // Status: every running auto adjustment stops.
+        static byte[] StopAuto(Radio radio)
+        {
+            foreach (LevelPair pair in radio.Levels.Values.SelectMany(list => list)) pair.Auto = false;
+            return Text(Ok);
+        }
+
+        // The pair of a level ("470" or "470,5" as the PC's culture writes it), or the first pair without one.
+        static LevelPair PairOf(Radio radio, string field, string level)
+        {
+            List<LevelPair> list = LevelsOf(radio, field);
+            double value;
+            if (level == null) return list.FirstOrDefault();
+            return double.TryParse(level.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out value)
+                ? list.FirstOrDefault(p => Math.Abs(p.Level - value) < 0.005) : null;
         }
 
         static byte[] SetModel(Radio radio, string rest)

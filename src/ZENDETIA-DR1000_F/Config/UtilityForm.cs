@@ -76,7 +76,7 @@ public sealed class LevelAdjustControl : UserControl {
       cx.AddValueChanged(new ValueChangeHandler(trackBar_Change));
       cx.AddValueCommitted(new ValueChangeHandler(numUpDown_Change));
       cx.AddValueChanging(new ValueChangeHandler(setTextParam));
-      cx.GetSlots()[0].SetValue((int)(fV * 1000000));
+      cx.GetSlots()[0].SetStoredValue((int)(fV * 1000000));
       cx.SetValueSilently(value1,0);
    }
 
@@ -120,7 +120,7 @@ public sealed class LevelAdjustControl : UserControl {
       if(isActChange()) return true;
 
       if(args.GetSelection() != ChannelValueHolder.NoSelection()) {
-         byte[] frame = frameBuilder.EncodeNamedValueWithIndex(kind,Math.Round(cx.GetSlots()[0].GetValue() / 1000000.0,2),args.GetPosition());
+         byte[] frame = frameBuilder.EncodeNamedValueWithIndex(kind,Math.Round(cx.GetSlots()[0].GetStoredValue() / 1000000.0,2),args.GetPosition());
          programmer.ReceivedData = null;
          programmer.SendFrame(frame);
          programmer.ReceiveFrame();
@@ -164,7 +164,7 @@ public sealed class LevelAdjustControl : UserControl {
                || ((kind == CallDefinitions.ParameterKind.PowerCalibration || kind == CallDefinitions.ParameterKind.BalanceCalibration)
                   && button1.Text == StringResolver.ResolveString(1506431256))) {
                resetOtherControls();
-               frame = frameBuilder.EncodeNamedValue(kind,Math.Round(cx.GetSlots()[0].GetValue() / 1000000.0,2));
+               frame = frameBuilder.EncodeNamedValue(kind,Math.Round(cx.GetSlots()[0].GetStoredValue() / 1000000.0,2));
                programmer.ReceivedData = null;
                programmer.SendFrame(frame);
                programmer.ReceiveFrame();
