@@ -4,8 +4,6 @@ using BFDX_Common;
 using AppConfig.Model;
 using DM037.Properties;
 using DM037_TM8250D.Controls;
-using DM037_TM8250D.Data;
-using DM037_TM8250D.Function;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -27,13 +25,13 @@ public sealed class DeviceWriteForm
     /// <summary>共通結果コード</summary>
     private DeviceProgrammer programmer = new DeviceProgrammer();
     /// <summary>通信処理</summary>
-    private Func_Comm funcComm = new Func_Comm(DM037.Properties.Settings.Default.IfUSB);
+    private DeviceProgrammer funcComm = null;
     /// <summary>ショートカット起動種別</summary>
     private CallDefinitions.FrameCommand launchType = CallDefinitions.FrameCommand.Detail;
     /// <summary>プリセットファイル管理情報</summary>
     private RadioConfig radioConfig = null;
     /// <summary>本体モード管理情報</summary>
-    private DeviceData deviceData = null;
+    private RadioConfig deviceData = null;
     /// <summary>初期デバイスID</summary>
     private int initialDeviceId = 0;
     /// <summary>インクリメント前デバイスID</summary>
@@ -63,10 +61,9 @@ public sealed class DeviceWriteForm
     /// </summary>
     /// <param name="type">[in]ショートカット起動種別</param>
     public DeviceWriteForm(
-        CallDefinitions.FrameCommand type, RadioConfig config, DeviceData device)
+        CallDefinitions.FrameCommand type, RadioConfig config, RadioConfig device)
     {
         RadioDataHelper.ActiveConfig = null;
-        Func_Common.DevData = null;
         this.radioConfig = config;
         this.deviceData = device;
 
@@ -327,9 +324,9 @@ public sealed class DeviceWriteForm
         this.programmer.InitAesIv();
         this.programmer.SetAesKey(string.Empty);
 
-        this.funcComm = new Func_Comm(DM037.Properties.Settings.Default.IfUSB);
-        this.funcComm.InitAesSvr();
-        this.funcComm.InitConnectionKey(string.Empty);
+        this.funcComm = this.programmer;
+        this.funcComm.InitAesIv();
+        this.funcComm.SetAesKey(string.Empty);
         if (this.programmer.VerifyDevice(this) == false)
         {
             return;
@@ -427,23 +424,23 @@ public sealed class DeviceWriteForm
                 // Func_Commクラスに通信方式を設定
                 if (this.programmer.IsUsbEnabled() == false)
                 {
-                    this.funcComm.SetUdpComm(this.programmer.UdpChannel);
+                    this.funcComm.UdpChannel = this.programmer.UdpChannel;
                 }
                 else
                 {
-                    this.funcComm.proUSB = this.proUsb;
+                    this.funcComm.SetUsbDevice(this.proUsb);
                 }
 
-                if (this.deviceData.LstChannel_Para.Count == 0)
+                if (this.deviceData.GetChannelParameters().Count == 0)
                 {
                     // まだ未初始化
                     BFDX_Common.BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506473373)]);
                     return;
                 }
                 // 書込み用のパスワードを設定
-                this.funcComm.InitConnectionKey(this.passwordBox.Text.Trim());
+                this.funcComm.SetAesKey(this.passwordBox.Text.Trim());
                 // 書込み＆読出し開始
-                e.Result = this.funcComm.WriteMode(this, bw, this.deviceData, this.passwordBox.Text.Trim());
+                e.Result = this.funcComm.ProgramDevice(this, bw, this.deviceData, this.passwordBox.Text.Trim());
             }
         }
     }
