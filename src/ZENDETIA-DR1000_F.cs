@@ -738,6 +738,10 @@ public sealed class DeviceProgrammer
                         return false;
                     }
                 }
+                else
+                {
+                    return false;
+                }
             }
             else
             {
@@ -783,6 +787,10 @@ public sealed class DeviceProgrammer
                         BFDX_MessageBox.ErrorMessage(frm, RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506470500)]);
                         return result;
                     }
+                }
+                else
+                {
+                    return result;
                 }
             }
             else
