@@ -1,6 +1,6 @@
 using AppConfig.Model;
 
-/// <summary>The 2-tone systems of a configuration: next free name and id, find and remove.</summary>
+/// <summary>The 2-tone systems of a configuration: next free name and id, save, find and remove.</summary>
 public sealed class ToneSettingsRepository
 {
     private RadioDataHelper helper = new RadioDataHelper();
@@ -23,6 +23,29 @@ public sealed class ToneSettingsRepository
             }
         }
         return name;
+    }
+
+    /// <summary>True if another system (id other than the given one) has the name.</summary>
+    public bool NameInUse(string name, byte id, RadioConfig config)
+    {
+        foreach (TWO_TONE_SYS_T system in config.GetTwoToneSystems())
+        {
+            if (system.ucId != id && helper.DecodeUnicodeName(system.tTwoToneBaseSet.ucnName) == name)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>Saves a system over the one with its id.</summary>
+    public void SaveSystem(TWO_TONE_SYS_T system, RadioConfig config)
+    {
+        int index = FindIndex(system.ucId, config);
+        if (index >= 0)
+        {
+            config.GetTwoToneSystems()[index] = system;
+        }
     }
 
     /// <summary>Removes a system; the 2-tone contacts that used it are left with none (255).</summary>
