@@ -467,7 +467,7 @@ public sealed class ConfigEditorForm : Form
                 scanChannelManager.RemoveScan(id, Document);
             else if (name == StringResolver.ResolveString(1506414415))
                 roamListBuilder.RemoveRoamFromScans(id, Document);
-            treeView.Nodes.Remove(selected);
+            selected.Remove(); // TreeNodeCollection.Remove on the root collection leaves a nested node in place under Mono
             treeView.SelectedNode = next;
             return;
         }
