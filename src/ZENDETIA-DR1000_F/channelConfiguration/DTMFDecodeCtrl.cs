@@ -92,8 +92,8 @@ public sealed class DtmfDecodeEditor : UserControl
     /// </summary>
     private void BindDecodeTypes()
     {
-        this.ddlDecodeType.DisplayMember = "Key";
-        this.ddlDecodeType.ValueMember = "Value";
+        this.ddlDecodeType.DisplayMember = "Value";
+        this.ddlDecodeType.ValueMember = "Key";
         this.ddlDecodeType.DataSource = this.dtmfDefCtr.BuildStaticItems();
 
         this.rd.FitDropDownWidth(this.ddlDecodeType);
@@ -106,8 +106,8 @@ public sealed class DtmfDecodeEditor : UserControl
     /// <param name="isLoading">是否初始化加载</param>
     public void BindAutoReplyItems(bool isLoading)
     {
-        this.ddlAutoAnswerIdConfig.DisplayMember = "Key";
-        this.ddlAutoAnswerIdConfig.ValueMember = "Value";
+        this.ddlAutoAnswerIdConfig.DisplayMember = "Value";
+        this.ddlAutoAnswerIdConfig.ValueMember = "Key";
 
         this.ddlAutoAnswerIdConfig.DataSource = this.dtmfDefCtr.BuildAutoReplyItems(((ConfigEditorForm)this.ParentForm).Document, isLoading);
 

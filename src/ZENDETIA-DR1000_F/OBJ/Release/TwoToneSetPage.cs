@@ -60,7 +60,7 @@ public sealed class TwoToneContactEditor : UserControl
         formats[0] = RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506425321)];
         formats[1] = RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506425332)];
         items.AddRange(formats); helper.FitDropDownWidth(sendFormatComboBox); systemComboBox.Items.Clear();
-        systemComboBox.DisplayMember = "Name"; systemComboBox.ValueMember = "TWO_TONE_SYS_TYPE"; systemComboBox.DataSource = twoToneService.GetSystemItems(config); helper.FitDropDownWidth(systemComboBox);
+        systemComboBox.DisplayMember = "Value"; systemComboBox.ValueMember = "Key"; systemComboBox.DataSource = twoToneService.GetSystemItems(config); helper.FitDropDownWidth(systemComboBox);
     }
     private void LoadContact()
     {

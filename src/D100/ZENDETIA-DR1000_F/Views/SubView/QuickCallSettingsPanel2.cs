@@ -88,16 +88,16 @@ public sealed class QuickCallSettingsPanel2 : UserControl
 			RadioDataHelper.ButtonLabels["qc2_mode_offline"]
 		});
 		this.dataHelper.FitDropDownWidth(this.onlineModeCombo);
-		this.oneTypeCombo.DisplayMember = "Key";
-		this.twoTypeCombo.DisplayMember = "Key";
-		this.threeTypeCombo.DisplayMember = "Key";
-		this.fourTypeCombo.DisplayMember = "Key";
-		this.fiveTypeCombo.DisplayMember = "Key";
-		this.oneTypeCombo.ValueMember = "Value";
-		this.twoTypeCombo.ValueMember = "Value";
-		this.threeTypeCombo.ValueMember = "Value";
-		this.fourTypeCombo.ValueMember = "Value";
-		this.fiveTypeCombo.ValueMember = "Value";
+		this.oneTypeCombo.DisplayMember = "Value";
+		this.twoTypeCombo.DisplayMember = "Value";
+		this.threeTypeCombo.DisplayMember = "Value";
+		this.fourTypeCombo.DisplayMember = "Value";
+		this.fiveTypeCombo.DisplayMember = "Value";
+		this.oneTypeCombo.ValueMember = "Key";
+		this.twoTypeCombo.ValueMember = "Key";
+		this.threeTypeCombo.ValueMember = "Key";
+		this.fourTypeCombo.ValueMember = "Key";
+		this.fiveTypeCombo.ValueMember = "Key";
 		this.oneTypeCombo.DataSource = this.dataHelper.BuildAreaItems(CallDefinitions.AreaMode.SignalType);
 		this.twoTypeCombo.DataSource = this.dataHelper.BuildAreaItems(CallDefinitions.AreaMode.SignalType);
 		this.threeTypeCombo.DataSource = this.dataHelper.BuildAreaItems(CallDefinitions.AreaMode.SignalType);
@@ -114,10 +114,10 @@ public sealed class QuickCallSettingsPanel2 : UserControl
 
 	public void BindMessageLists()
 	{
-		this.onlineMsgCombo.DisplayMember = "Key";
-		this.offlineMsgCombo.DisplayMember = "Key";
-		this.onlineMsgCombo.ValueMember = "Value";
-		this.offlineMsgCombo.ValueMember = "Value";
+		this.onlineMsgCombo.DisplayMember = "Value";
+		this.offlineMsgCombo.DisplayMember = "Value";
+		this.onlineMsgCombo.ValueMember = "Key";
+		this.offlineMsgCombo.ValueMember = "Key";
 		this.onlineMsgCombo.DataSource = this.dataProvider.GetMessageList(((ConfigEditorForm)this.ParentForm).Document, false);
 		this.offlineMsgCombo.DataSource = this.dataProvider.GetMessageList(((ConfigEditorForm)this.ParentForm).Document, true);
 		this.dataHelper.FitDropDownWidth(this.onlineMsgCombo);
@@ -126,8 +126,8 @@ public sealed class QuickCallSettingsPanel2 : UserControl
 
 	public void BindSignalLists()
 	{
-		this.oneIndexCombo.DisplayMember = (this.twoIndexCombo.DisplayMember = (this.threeIndexCombo.DisplayMember = (this.fourIndexCombo.DisplayMember = (this.fiveIndexCombo.DisplayMember = "Key"))));
-		this.oneIndexCombo.ValueMember = (this.twoIndexCombo.ValueMember = (this.threeIndexCombo.ValueMember = (this.fourIndexCombo.ValueMember = (this.fiveIndexCombo.ValueMember = "Value"))));
+		this.oneIndexCombo.DisplayMember = (this.twoIndexCombo.DisplayMember = (this.threeIndexCombo.DisplayMember = (this.fourIndexCombo.DisplayMember = (this.fiveIndexCombo.DisplayMember = "Value"))));
+		this.oneIndexCombo.ValueMember = (this.twoIndexCombo.ValueMember = (this.threeIndexCombo.ValueMember = (this.fourIndexCombo.ValueMember = (this.fiveIndexCombo.ValueMember = "Key"))));
 		this.oneIndexCombo.DataSource = this.dataProvider.GetMessageList(((ConfigEditorForm)this.ParentForm).Document, false);
 		this.twoIndexCombo.DataSource = this.dataProvider.GetMessageList(((ConfigEditorForm)this.ParentForm).Document, false);
 		this.threeIndexCombo.DataSource = this.dataProvider.GetMessageList(((ConfigEditorForm)this.ParentForm).Document, false);

@@ -75,8 +75,8 @@ public sealed class FiveToneMessageEditor : UserControl
     /// </summary>
     public void LoadSystemList()
     {
-        this.comboBoxFiveToneSys.DisplayMember = "Name";
-        this.comboBoxFiveToneSys.ValueMember = "Id";
+        this.comboBoxFiveToneSys.DisplayMember = "Value";
+        this.comboBoxFiveToneSys.ValueMember = "Key";
         this.comboBoxFiveToneSys.DataSource = this.messageManager.GetSystemItems(((ConfigEditorForm)this.ParentForm).Document);
         this.radioDataHelper.FitDropDownWidth(this.comboBoxFiveToneSys);
     }
@@ -86,16 +86,16 @@ public sealed class FiveToneMessageEditor : UserControl
     /// </summary>
     public void LoadSequenceLists()
     {
-        this.comboBoxFstSequence.DisplayMember = "Name";
-        this.comboBoxFstSequence.ValueMember = "Id";
+        this.comboBoxFstSequence.DisplayMember = "Value";
+        this.comboBoxFstSequence.ValueMember = "Key";
         this.comboBoxFstSequence.DataSource = this.messageManager.GetSequenceItems(false, ((ConfigEditorForm)this.ParentForm).Document);
         this.radioDataHelper.FitDropDownWidth(this.comboBoxFstSequence);
-        this.comboBoxSecSequence.DisplayMember = "Name";
-        this.comboBoxSecSequence.ValueMember = "Id";
+        this.comboBoxSecSequence.DisplayMember = "Value";
+        this.comboBoxSecSequence.ValueMember = "Key";
         this.comboBoxSecSequence.DataSource = this.messageManager.GetSequenceItems(true, ((ConfigEditorForm)this.ParentForm).Document);
         this.radioDataHelper.FitDropDownWidth(this.comboBoxSecSequence);
-        this.comboBoxThdSequence.DisplayMember = "Name";
-        this.comboBoxThdSequence.ValueMember = "Id";
+        this.comboBoxThdSequence.DisplayMember = "Value";
+        this.comboBoxThdSequence.ValueMember = "Key";
         this.comboBoxThdSequence.DataSource = this.messageManager.GetSequenceItems(true, ((ConfigEditorForm)this.ParentForm).Document);
         this.radioDataHelper.FitDropDownWidth(this.comboBoxThdSequence);
     }
