@@ -29,6 +29,7 @@ public sealed class MainWindow : Form
     public MainWindow()
     {
         IsMdiContainer = true;
+        Size = new System.Drawing.Size(1024, 720);
         WindowState = FormWindowState.Maximized;
         fileMenu.DropDownItems.AddRange(new ToolStripItem[] { newMenuItem, openMenuItem, saveMenuItem, saveAsMenuItem, new ToolStripSeparator(), exitMenuItem });
         radioMenu.DropDownItems.AddRange(new ToolStripItem[] { readMenuItem, writeMenuItem, fontMenuItem, modelBandMenuItem, levelMenuItem });
