@@ -138,7 +138,9 @@ public static class CallDefinitions
     {
         CALL,
         FIVE_TONE,
-        TWO_TONE
+        TWO_TONE,
+        /// <summary>ScanChannelManager.BuildChannelItems with neither extra item: a scan list's own members.</summary>
+        SCAN
     }
 
     /// <summary>

@@ -28,7 +28,13 @@ public sealed class ConfigListBuilder
         { 34578, 1506470907 }, { 34595, 1506470853 }, { 34609, 1506470863 }, { 34610, 1506470873 },
         { 34612, 1506470691 }, { 34627, 1506470701 }, { 34644, 1506470711 }
     };
-    private static double[] number_array;
+    // The 50 standard CTCSS tones (Hz); the first commit declared the table but never filled it.
+    private static double[] number_array = new double[]
+    {
+        67.0, 69.3, 71.9, 74.4, 77.0, 79.7, 82.5, 85.4, 88.5, 91.5, 94.8, 97.4, 100.0, 103.5, 107.2, 110.9, 114.8,
+        118.8, 123.0, 127.3, 131.8, 136.5, 141.3, 146.2, 151.4, 156.7, 159.8, 162.2, 165.5, 167.9, 171.3, 173.8, 177.3,
+        179.9, 183.5, 186.2, 189.9, 192.8, 196.6, 199.5, 203.5, 206.5, 210.7, 218.1, 225.7, 229.1, 233.6, 241.8, 250.3, 254.1
+    };
     private RadioDataHelper toneUtility = new RadioDataHelper();
     public ConfigListBuilder()
     {
