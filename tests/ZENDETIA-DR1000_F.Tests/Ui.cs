@@ -86,12 +86,26 @@ internal static class Ui
     /// <summary>A private field of a window, such as one of its controls.</summary>
     public static T Field<T>(object owner, string name)
     {
-        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        for (Type type = owner.GetType(); ; type = type.BaseType)
+        {
+            FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (field != null)
+            {
+                return (T)field.GetValue(owner);
+            }
+        }
     }
 
     /// <summary>Calls a private handler of a window, as its control would.</summary>
     public static object Call(object owner, string name, params object[] args)
     {
-        return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        for (Type type = owner.GetType(); ; type = type.BaseType)
+        {
+            MethodInfo method = type.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (method != null)
+            {
+                return method.Invoke(owner, args);
+            }
+        }
     }
 }
