@@ -145,6 +145,7 @@ public sealed class MainWindow : Form
         {
             return;
         }
+        child.ValidateChildren(ValidationConstraints.Visible); // the shown page writes its edits into the document when validated
         dataHelper.SaveEncryptedConfig(child.GetFilePath(), child.Document);
         child.MarkSaved();
     }

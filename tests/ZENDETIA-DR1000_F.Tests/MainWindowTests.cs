@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AppConfig.Model;
 using Xunit;
@@ -26,6 +27,10 @@ public class MainWindowTests
                 general.ucVoiceLevel = 5;
                 general.ucLanguageType = 1; // the file format keeps no other language type (RadioFrameParser)
                 child.Document.SetGeneralParameters(general);
+                // An edit on the shown page: the analog channel's name, typed, then saved with no focus change.
+                TreeView tree = Ui.Field<TreeView>(child, "treeView");
+                tree.SelectedNode = tree.Nodes.Find(StringResolver.ResolveString(1506418991), true)[0];
+                Ui.Field<TextBox>(child.FindPanelForNode(tree.SelectedNode), "nameBox").Text = "Try CH";
                 string path = child.GetFilePath();
                 try
                 {
@@ -35,6 +40,7 @@ public class MainWindowTests
                     Assert.Equal(helper.ComputeConfigChecksum(child.Document), helper.ComputeConfigChecksum(opened.Document));
                     Assert.Equal(174, opened.Document.GetDeviceInfo().usEndSupportFreq);
                     Assert.Equal(5, opened.Document.GetGeneralParameters().ucVoiceLevel);
+                    Assert.Equal("Try CH", helper.DecodeUnicodeName(opened.Document.GetChannelParameters().First(channel => channel.ucChannelType == 1).ucnName));
                 }
                 finally
                 {
