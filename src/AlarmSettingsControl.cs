@@ -246,7 +246,7 @@ public sealed class AlarmSettingsControl : UserControl
             }
         }
 
-        ((ConfigEditorForm)this.ParentForm).SetNodeText(this.textBoxName.Text.Trim(), this.digitalAlarmSys.ucId, "AddDigitalAlarmSystemSetForm");
+        ((ConfigEditorForm)this.ParentForm).SetNodeText(this.textBoxName.Text.Trim(), this.digitalAlarmSys.ucId, StringResolver.ResolveString(1506417989));
     }
 
     /// <summary>

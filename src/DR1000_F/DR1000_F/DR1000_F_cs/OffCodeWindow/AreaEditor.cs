@@ -309,7 +309,7 @@ public sealed partial class AreaEditor : UserControl
 
         _dsCom.SaveArea(_pHotColorInfo, ((ConfigEditorForm)this.ParentForm).Document);
 
-        ((ConfigEditorForm)this.ParentForm).SetNodeText(labelNameAreaAreaName.Text.Trim(), (UInt16)_pHotColorInfo.ucId, "HotColorControl");
+        ((ConfigEditorForm)this.ParentForm).SetNodeText(labelNameAreaAreaName.Text.Trim(), (UInt16)_pHotColorInfo.ucId, StringResolver.ResolveString(1506420352));
     }
 
     /// <summary>

@@ -1,0 +1,187 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+// The pages of the document window, reached as the user reaches them: a tree node, then a control
+// of the page and the event the page saves on.
+public class ConfigEditorPageTests
+{
+    private static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
+    {
+        foreach (TreeNode node in nodes)
+        {
+            yield return node;
+            foreach (TreeNode child in AllNodes(node.Nodes))
+            {
+                yield return child;
+            }
+        }
+    }
+
+    /// <summary>Reads a value of the document along a path such as "GetRoams.0.ucnName"; a name comes back as text.</summary>
+    private static string Read(object document, string path)
+    {
+        string[] parts = path.Split('.');
+        object value = document.GetType().GetMethod(parts[0], Type.EmptyTypes).Invoke(document, null);
+        foreach (string part in parts.Skip(1))
+        {
+            int index;
+            value = int.TryParse(part, out index) ? ((IList)value)[index] : value.GetType().GetField(part).GetValue(value);
+        }
+        byte[] text = value as byte[];
+        return text != null ? Encoding.Unicode.GetString(text, 0, text.Length & ~1).TrimEnd('\0') : value.ToString();
+    }
+
+    /// <summary>Sets a control as the user does: types a text, turns a number, picks an item, ticks a box, types into a grid's first cell.</summary>
+    private static void Set(Control control, object value)
+    {
+        if (control is NumericUpDown)
+            ((NumericUpDown)control).Value = Convert.ToDecimal(value);
+        else if (control is ComboBox)
+            ((ComboBox)control).SelectedIndex = (int)value;
+        else if (control is CheckBox)
+            ((CheckBox)control).Checked = (bool)value;
+        else if (control is DataGridView)
+        {
+            DataGridView grid = (DataGridView)control;
+            grid.CurrentCell = grid[0, 0];
+            grid.BeginEdit(false);
+            grid.EditingControl.Text = (string)value;
+        }
+        else
+            control.Text = (string)value;
+    }
+
+    /// <summary>Selects the node, sets one control of its page and leaves the page (its Validated event);
+    /// then the document holds the value, and a renamed item's node shows the new name.</summary>
+    private static void EditLands(int nodeKey, string control, object value, string path, string expected)
+    {
+        Ui.Run(() =>
+        {
+            using (ConfigEditorForm editor = ConfigEditorListTests.OpenEditor())
+            {
+                TreeView tree = Ui.Field<TreeView>(editor, "treeView");
+                TreeNode node = tree.Nodes.Find(StringResolver.ResolveString(nodeKey), true)[0];
+                tree.SelectedNode = node;
+                Control page = editor.FindPanelForNode(node);
+                Assert.NotEqual(expected, Read(editor.Document, path));
+                Set(Ui.Field<Control>(page, control), value);
+                Ui.Call(page, "OnValidated", EventArgs.Empty);
+                Assert.Equal(expected, Read(editor.Document, path));
+                if (value is string && node.Tag != null)
+                    Assert.Equal(expected, node.Text);
+            }
+        });
+    }
+
+    [Fact]
+    public void EveryNodeShowsItsPage()
+    {
+        Ui.Run(() =>
+        {
+            using (ConfigEditorForm editor = ConfigEditorListTests.OpenEditor())
+            {
+                TreeView tree = Ui.Field<TreeView>(editor, "treeView");
+                SplitContainer split = Ui.Field<SplitContainer>(editor, "splitContainer");
+                List<string> failures = new List<string>();
+                // Twice: the first time builds each page, the second refreshes the one already there.
+                foreach (TreeNode node in AllNodes(tree.Nodes).ToList().Concat(AllNodes(tree.Nodes).ToList()))
+                {
+                    try
+                    {
+                        tree.SelectedNode = node;
+                        string name = (bool)Ui.Call(editor, "IsTitlePanelNode", node.Name) ? StringResolver.ResolveString(1506412222) : node.Name;
+                        Control[] shown = split.Panel2.Controls.Cast<Control>().Where(control => control.Visible).ToArray();
+                        if (shown.Length != 1 || shown[0].Name != name || shown[0].Controls.Count == 0)
+                            failures.Add(node.Text + ": " + string.Join(", ", shown.Select(control => control.Name)));
+                    }
+                    catch (Exception e)
+                    {
+                        failures.Add(node.Text + ": " + e);
+                    }
+                }
+                Assert.True(failures.Count == 0, string.Join("\n", failures));
+            }
+        });
+    }
+
+    [Theory]
+    [InlineData(1506416241, "deviceNameTextBox", "Base 7", "GetGeneralPara.ucnDeviceName", "Base 7")]
+    [InlineData(1506417400, "txtFunLPT", 1500, "GetFunctionKeys.ucLongPresTime", "6")]
+    [InlineData(1506414555, "menuHangTimeUpDown", 20, "GetMenuSettings.ucMenuHangTime", "20")]
+    public void GeneralKeysAndMenuPagesSave(int node, string control, object value, string path, string expected)
+    {
+        EditLands(node, control, value, path, expected);
+    }
+
+    [Fact]
+    public void DigitalAlarmPageSavesAndRenamesItsNode()
+    {
+        EditLands(1506417989, "textBoxName", "Fire", "GetDigitalAlarmSystems.0.ucnName", "Fire");
+    }
+
+    [Fact]
+    public void ScanHangTimePageSaves()
+    {
+        EditLands(1506411139, "hangTimeNumericUpDown", 2000, "GetScanInfo.ucScanHangTime", "4");
+    }
+
+    [Theory]
+    [InlineData(1506411004, "m_nupdSearchsiteTime", 10, "GetRoamInfo.ucSiteSearchTime", "10")]
+    [InlineData(1506414415, "textBox1", "North", "GetRoams.0.ucnName", "North")]
+    public void RoamPagesSave(int node, string control, object value, string path, string expected)
+    {
+        EditLands(node, control, value, path, expected);
+    }
+
+    [Theory]
+    [InlineData(1506440670, "nud_Repeater_id", 1234, "GetDmrBaseSettings.ulRepeatorId", "1234")]
+    [InlineData(1506440768, "nameTextBox", "Team", "GetDmrRxGroups.0.ucnName", "Team")]
+    [InlineData(1506414362, "DgvData", "On my way", "GetPresetSms.0.ucnData", "On my way")]
+    public void DmrPagesSave(int node, string control, object value, string path, string expected)
+    {
+        EditLands(node, control, value, path, expected);
+    }
+
+    [Theory]
+    [InlineData(1506425479, "comboBoxToneNumF", 1, "GetTwoToneProperties.0.tQuickCall.ucSignalType.0", "0", Skip = "RadioDataHelper.BuildAreaItems gives the quick-call signal types the key \"00-08-9F-02-00-A0\", which the save cannot parse; its right code is not known")]
+    public void TwoTonePagesSave(int node, string control, object value, string path, string expected)
+    {
+        EditLands(node, control, value, path, expected);
+    }
+
+    [Theory]
+    [InlineData(1506429902, "udFTWaitForReplyTime", 9, "GetFiveToneSignalConfig.ucWaitForReplyTime", "9")]
+    [InlineData(1506429004, "m_preAmbleTimeNumber", 100, "GetFiveToneSequences.0.ucPreWaveTime", "10")]
+    [InlineData(1506429430, "checkBox1", true, "GetFiveToneMessages.0.ucExpectReply", "1")]
+    [InlineData(1506432792, "ckbAutoReset", false, "GetFiveToneDecodeDefinitions.0.fiveToneDecodeConfig.ucAutoResetTimer", "0")]
+    [InlineData(1506431017, "cbChannelFlag", true, "GetFiveToneAutoReplies.0.ucChannelFree", "1")]
+    [InlineData(1506427704, "exNumericUpDownNote", 90, "GetFiveToneSystems.0.ucSingleTonePeriod", "90")]
+    [InlineData(1506429166, "cmbBx_InfOnline", 1, "GetProperties.0.tPttProperty.ucOnlineMode", "1")]
+    public void FiveTonePagesSave(int node, string control, object value, string path, string expected)
+    {
+        EditLands(node, control, value, path, expected);
+    }
+
+    [Theory]
+    [InlineData(1506436969, "nudWaitForReply", 9, "GetDtmfSignalConfig.ucWaitForReplyTime", "9")]
+    [InlineData(1506435575, "numericUpDown_per", 100, "GetDtmfMessages.0.ucPreWaveTime", "10")]
+    [InlineData(1506439050, "cbAutoResetTimer", false, "GetDtmfDecodeDefinitions.0.tDecodeConfig.ucAutoResetTimer", "0")]
+    [InlineData(1506438092, "chkbxChannelFree", true, "GetDtmfAutoReplies.0.ucChannelFree", "1")]
+    [InlineData(1506433201, "firstDigitDelayUpDown", 500, "GetDtmfSystems.0.usFirstDigitDelayTime", "500", Skip = "A new DTMF system (rate 6, first digit time 500, star/cross time 0) matches no item of DtmfSettingsControl's combos, so its save throws")]
+    [InlineData(1506436425, "onlineModeCombo", 1, "GetSecondaryProperties.0.tPttProperty.ucOnlineMode", "1")]
+    public void DtmfPagesSave(int node, string control, object value, string path, string expected)
+    {
+        EditLands(node, control, value, path, expected);
+    }
+
+    [Fact]
+    public void ZonePageSavesAndRenamesItsNode()
+    {
+        EditLands(1506420352, "labelNameAreaAreaName", "Depot", "GetAreas.0.ucnName", "Depot");
+    }
+}
