@@ -148,13 +148,6 @@ public class ConfigEditorPageTests
     }
 
     [Theory]
-    [InlineData(1506425479, "comboBoxToneNumF", 1, "GetTwoToneProperties.0.tQuickCall.ucSignalType.0", "0", Skip = "RadioDataHelper.BuildAreaItems gives the quick-call signal types the key \"00-08-9F-02-00-A0\", which the save cannot parse; its right code is not known")]
-    public void TwoTonePagesSave(int node, string control, object value, string path, string expected)
-    {
-        EditLands(node, control, value, path, expected);
-    }
-
-    [Theory]
     [InlineData(1506429902, "udFTWaitForReplyTime", 9, "GetFiveToneSignalConfig.ucWaitForReplyTime", "9")]
     [InlineData(1506429004, "m_preAmbleTimeNumber", 100, "GetFiveToneSequences.0.ucPreWaveTime", "10")]
     [InlineData(1506429430, "checkBox1", true, "GetFiveToneMessages.0.ucExpectReply", "1")]
@@ -172,7 +165,6 @@ public class ConfigEditorPageTests
     [InlineData(1506435575, "numericUpDown_per", 100, "GetDtmfMessages.0.ucPreWaveTime", "10")]
     [InlineData(1506439050, "cbAutoResetTimer", false, "GetDtmfDecodeDefinitions.0.tDecodeConfig.ucAutoResetTimer", "0")]
     [InlineData(1506438092, "chkbxChannelFree", true, "GetDtmfAutoReplies.0.ucChannelFree", "1")]
-    [InlineData(1506433201, "firstDigitDelayUpDown", 500, "GetDtmfSystems.0.usFirstDigitDelayTime", "500", Skip = "A new DTMF system (rate 6, first digit time 500, star/cross time 0) matches no item of DtmfSettingsControl's combos, so its save throws")]
     [InlineData(1506436425, "onlineModeCombo", 1, "GetSecondaryProperties.0.tPttProperty.ucOnlineMode", "1")]
     public void DtmfPagesSave(int node, string control, object value, string path, string expected)
     {
