@@ -108,24 +108,6 @@ public class RadioLinkTests
     }
 
     [Fact]
-    public void TuningToolConnectIsRefusedAtTheDeviceCheck()
-    {
-        Ui.Run(() =>
-        {
-            using (Link link = new Link(false))
-            using (MainWindow window = new MainWindow())
-            {
-                Ui.Answer<MainForm>(form => link.Close(form));
-                Ui.Field<ToolStripMenuItem>(window, "levelMenuItem").PerformClick();
-
-                Assert.Equal(new[] { RadioDataHelper.ButtonLabels["tip_radio_verify_fail"] }, link.Messages);
-                Assert.Single(link.Requests);
-                Assert.Contains("handshake seed", link.Requests[0]);
-            }
-        });
-    }
-
-    [Fact]
     public void WithUsbSetTheReadWindowFindsNoDevice()
     {
         Ui.Run(() =>

@@ -34,19 +34,40 @@ internal static class Ui
         }
     }
 
-    /// <summary>When a form of type T opens, runs the answer on it (once).</summary>
+    /// <summary>When a form of type T opens, runs the answer on it (once), then closes it again until
+    /// it is gone: under Mono a form closed while it is still loading stays open.</summary>
     public static void Answer<T>(Action<T> answer) where T : Form
     {
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        T answered = null;
+        bool busy = false;
         timer.Tick += delegate
         {
+            if (busy)
+            {
+                return;
+            }
+            if (answered != null)
+            {
+                if (answered.IsDisposed || !answered.Visible)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                }
+                else
+                {
+                    answered.Close();
+                }
+                return;
+            }
             foreach (Form form in Application.OpenForms)
             {
                 if (form is T && form.Visible)
                 {
-                    timer.Stop();
-                    timer.Dispose();
-                    answer((T)form);
+                    answered = (T)form;
+                    busy = true;
+                    answer(answered);
+                    busy = false;
                     return;
                 }
             }
