@@ -13,10 +13,7 @@ public class ChannelViewTests
     {
         Ui.Run(() =>
         {
-            RadioDataHelper.RadioLimits = new USB_DEVMSG_PARA_ { uiLowFreq = 400, uiHighFreq = 470 };
-            RadioConfig doc = new RadioDataHelper().BuildDefaultConfig(RadioDataHelper.DefaultModel);
-            ConfigEditorForm cef = new ConfigEditorForm(doc, "test");
-            cef.Show();
+            ConfigEditorForm cef = Ui.OpenEditor();
             try
             {
                 body(cef);

@@ -9,16 +9,6 @@ using Xunit;
 
 public class ConfigEditorListTests
 {
-    internal static ConfigEditorForm OpenEditor()
-    {
-        RadioDataHelper.RadioLimits.uiLowFreq = 400;
-        RadioDataHelper.RadioLimits.uiHighFreq = 470;
-        RadioConfig document = new RadioDataHelper().BuildDefaultConfig(RadioDataHelper.DefaultModel);
-        ConfigEditorForm editor = new ConfigEditorForm(document, Path.Combine(Path.GetTempPath(), "editor-test"));
-        editor.Show();
-        return editor;
-    }
-
     /// <summary>How many records the document's lists hold in all.</summary>
     private static int Records(RadioConfig document)
     {
@@ -31,18 +21,6 @@ public class ConfigEditorListTests
             }
         }
         return lists.Sum(list => ((ICollection)list).Count);
-    }
-
-    private static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
-    {
-        foreach (TreeNode node in nodes)
-        {
-            yield return node;
-            foreach (TreeNode child in AllNodes(node.Nodes))
-            {
-                yield return child;
-            }
-        }
     }
 
     /// <summary>Selects the node and opens its context menu, as a right click does; answers whether its item is enabled.</summary>
@@ -61,7 +39,7 @@ public class ConfigEditorListTests
     private static List<TreeNode> ListNodes(ConfigEditorForm editor)
     {
         string add = RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506411947)];
-        return AllNodes(Ui.Field<TreeView>(editor, "treeView").Nodes)
+        return Ui.AllNodes(Ui.Field<TreeView>(editor, "treeView").Nodes)
             .Where(node => node.ContextMenu != null && node.ContextMenu.MenuItems[0].Text == add).ToList();
     }
 
@@ -70,7 +48,7 @@ public class ConfigEditorListTests
     {
         Ui.Run(() =>
         {
-            using (ConfigEditorForm editor = OpenEditor())
+            using (ConfigEditorForm editor = Ui.OpenEditor())
             {
                 List<TreeNode> lists = ListNodes(editor);
                 Assert.Equal(23, lists.Count);
@@ -98,7 +76,7 @@ public class ConfigEditorListTests
     {
         Ui.Run(() =>
         {
-            using (ConfigEditorForm editor = OpenEditor())
+            using (ConfigEditorForm editor = Ui.OpenEditor())
             {
                 TreeNode systems = ListNodes(editor).First(node => node.Name == StringResolver.ResolveString(1506411794));
                 while (Popup(editor, systems))

@@ -10,18 +10,6 @@ using Xunit;
 // of the page and the event the page saves on.
 public class ConfigEditorPageTests
 {
-    private static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
-    {
-        foreach (TreeNode node in nodes)
-        {
-            yield return node;
-            foreach (TreeNode child in AllNodes(node.Nodes))
-            {
-                yield return child;
-            }
-        }
-    }
-
     /// <summary>Reads a value of the document along a path such as "GetRoams.0.ucnName"; a name comes back as text.</summary>
     private static string Read(object document, string path)
     {
@@ -62,7 +50,7 @@ public class ConfigEditorPageTests
     {
         Ui.Run(() =>
         {
-            using (ConfigEditorForm editor = ConfigEditorListTests.OpenEditor())
+            using (ConfigEditorForm editor = Ui.OpenEditor())
             {
                 TreeView tree = Ui.Field<TreeView>(editor, "treeView");
                 TreeNode node = tree.Nodes.Find(StringResolver.ResolveString(nodeKey), true)[0];
@@ -83,13 +71,13 @@ public class ConfigEditorPageTests
     {
         Ui.Run(() =>
         {
-            using (ConfigEditorForm editor = ConfigEditorListTests.OpenEditor())
+            using (ConfigEditorForm editor = Ui.OpenEditor())
             {
                 TreeView tree = Ui.Field<TreeView>(editor, "treeView");
                 SplitContainer split = Ui.Field<SplitContainer>(editor, "splitContainer");
                 List<string> failures = new List<string>();
                 // Twice: the first time builds each page, the second refreshes the one already there.
-                foreach (TreeNode node in AllNodes(tree.Nodes).ToList().Concat(AllNodes(tree.Nodes).ToList()))
+                foreach (TreeNode node in Ui.AllNodes(tree.Nodes).ToList().Concat(Ui.AllNodes(tree.Nodes).ToList()))
                 {
                     try
                     {

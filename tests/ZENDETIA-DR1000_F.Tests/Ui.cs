@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -102,6 +103,30 @@ internal static class Ui
             }
         };
         timer.Start();
+    }
+
+    /// <summary>Opens ConfigEditorForm on a new default document, band 400–470 MHz, as File > New does.</summary>
+    public static ConfigEditorForm OpenEditor()
+    {
+        RadioDataHelper.RadioLimits.uiLowFreq = 400;
+        RadioDataHelper.RadioLimits.uiHighFreq = 470;
+        RadioConfig document = new RadioDataHelper().BuildDefaultConfig(RadioDataHelper.DefaultModel);
+        ConfigEditorForm editor = new ConfigEditorForm(document, System.IO.Path.Combine(System.IO.Path.GetTempPath(), "editor-test"));
+        editor.Show();
+        return editor;
+    }
+
+    /// <summary>Every node of a tree, depth first.</summary>
+    public static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
+    {
+        foreach (TreeNode node in nodes)
+        {
+            yield return node;
+            foreach (TreeNode child in AllNodes(node.Nodes))
+            {
+                yield return child;
+            }
+        }
     }
 
     /// <summary>A private field of a window, such as one of its controls.</summary>
