@@ -28,7 +28,7 @@ public class LevelToolTests
             radio.Log = log;
             string message = null;
             bool tabsEnabled = true, openEnabled = false;
-            AnswerMessage(text =>
+            Ui.AnswerMessageBox(text =>
             {
                 message = text;
                 Ui.Answer<MainForm>(form =>
@@ -106,7 +106,7 @@ public class LevelToolTests
             LevelAdjustControl control = (LevelAdjustControl)SelectTab(form, SixLevelTab).Controls[2];
             radio.TextHandlers[TextCommands.Set] = rest => Encoding.UTF8.GetBytes(TextCommands.Error);
             string message = null;
-            AnswerMessage(text => message = text);
+            Ui.AnswerMessageBox(text => message = text);
             MoveSlider(control, 50);
             Assert.Equal(RadioDataHelper.ButtonLabels["tip_lvl_set_fail"], message);
             Assert.Equal(128, Ui.Field<TrackBar>(control, "trackBarAndText").Value);
@@ -169,7 +169,7 @@ public class LevelToolTests
         {
             radio.TextHandlers[TextCommands.Get] = rest => null;
             string message = null;
-            AnswerMessage(text => message = text);
+            Ui.AnswerMessageBox(text => message = text);
             TabPage page = SelectTab(form, SixLevelTab);
             Assert.Equal(RadioDataHelper.ButtonLabels["Comm_TimeOut"], message);
             Assert.Empty(page.Controls);
@@ -260,27 +260,5 @@ public class LevelToolTests
         {
             Application.DoEvents();
         }
-    }
-
-    // Answers the next message box with OK and hands over its text. Under Mono a message box is a
-    // form of an internal class, which keeps its text in msgbox_text.
-    static void AnswerMessage(Action<string> seen)
-    {
-        Timer timer = new Timer { Interval = 50 };
-        timer.Tick += delegate
-        {
-            foreach (Form form in Application.OpenForms)
-            {
-                if (form.Visible && form.GetType().Name == "MessageBoxForm")
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                    seen(Ui.Field<string>(form, "msgbox_text"));
-                    form.Close();
-                    return;
-                }
-            }
-        };
-        timer.Start();
     }
 }

@@ -76,7 +76,8 @@ internal static class Ui
         timer.Start();
     }
 
-    /// <summary>When a message box opens, hands its texts to the answer and closes it (once).</summary>
+    /// <summary>When a message box opens, hands its text to the answer and closes it (once). Under Mono a
+    /// message box is a form of an internal class, which keeps its text in msgbox_text.</summary>
     public static void AnswerMessageBox(Action<string> answer)
     {
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -84,19 +85,11 @@ internal static class Ui
         {
             foreach (Form form in Application.OpenForms)
             {
-                if (form.GetType().Name.Contains("MessageBox") && form.Visible)
+                if (form.Visible && form.GetType().Name == "MessageBoxForm")
                 {
                     timer.Stop();
                     timer.Dispose();
-                    string texts = form.Text;
-                    foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-                    {
-                        if (field.FieldType == typeof(string))
-                        {
-                            texts += "\n" + field.GetValue(form);
-                        }
-                    }
-                    answer(texts);
+                    answer(Field<string>(form, "msgbox_text"));
                     form.Close();
                     return;
                 }
