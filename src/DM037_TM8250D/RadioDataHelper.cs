@@ -933,7 +933,7 @@ public sealed class RadioDataHelper
             }
             else
             {
-                Itemsobj.Add(new ListItem("00-08-9F-02-00-A0", ButtonLabels["os_pt_side"]));
+                Itemsobj.Add(new ListItem("0", ButtonLabels["os_pt_side"]));
             }
         }
         return Itemsobj;

@@ -46,8 +46,9 @@ public class ConfigEditorPageTests
 
     /// <summary>Selects the node, sets one control of its page and leaves the page (its Validated event);
     /// then the document holds the value, and a renamed item's node shows the new name.</summary>
-    private static void EditLands(int nodeKey, string control, object value, string path, string expected)
+    private static object EditLands(int nodeKey, string control, object value, string path, string expected)
     {
+        object document = null;
         Ui.Run(() =>
         {
             using (ConfigEditorForm editor = Ui.OpenEditor())
@@ -62,8 +63,10 @@ public class ConfigEditorPageTests
                 Assert.Equal(expected, Read(editor.Document, path));
                 if (value is string && node.Tag != null)
                     Assert.Equal(expected, node.Text);
+                document = editor.Document;
             }
         });
+        return document;
     }
 
     [Fact]
@@ -163,5 +166,24 @@ public class ConfigEditorPageTests
     public void ZonePageSavesAndRenamesItsNode()
     {
         EditLands(1506420352, "labelNameAreaAreaName", "Depot", "GetAreas.0.ucnName", "Depot");
+    }
+
+    // "Terminal side", the second signal type, is saved as its key, 0.
+    [Theory]
+    [InlineData(1506425479, "comboBoxToneNumF", "GetTwoToneProperties.0.tQuickCall.ucSignalType.0")]
+    [InlineData(1506429166, "comboBoxRx1", "GetProperties.0.tQuickCall.ucSignalType.0")]
+    [InlineData(1506436425, "oneTypeCombo", "GetSecondaryProperties.0.tQuickCall.ucSignalType.0")]
+    public void QuickCallPagesSaveANonManualSignalType(int node, string control, string path)
+    {
+        EditLands(node, control, 1, path, "0");
+    }
+
+    // A new DTMF system's rate 6, first digit time 500 and star/cross time 0 are no items of the page's lists.
+    [Fact]
+    public void DtmfSystemPageKeepsValuesItsListsLackAndSavesAPickedSpeed()
+    {
+        object document = EditLands(1506433201, "firstDigitDelayUpDown", 150, "GetDtmfSystems.0.usFirstDigitDelayTime", "150");
+        Assert.Equal("6 500 0", string.Join(" ", new[] { "ucRate", "usFirstDigitTime", "usStarAndCrossDigitTime" }.Select(field => Read(document, "GetDtmfSystems.0." + field))));
+        EditLands(1506433201, "speedComboBox", 1, "GetDtmfSystems.0.ucRate", "10");
     }
 }

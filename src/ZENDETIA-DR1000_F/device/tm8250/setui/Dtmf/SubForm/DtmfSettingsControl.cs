@@ -65,11 +65,14 @@ public sealed class DtmfSettingsControl : UserControl
 
 	private void SaveSettings()
 	{
-		this.dtmfSystem.ucRate = (byte)int.Parse(this.speedComboBox.SelectedItem.ToString());
+		if (this.speedComboBox.SelectedItem != null)
+			this.dtmfSystem.ucRate = (byte)int.Parse(this.speedComboBox.SelectedItem.ToString());
 		this.dtmfSystem.ucGroupCode = this.dataHelper.EncodeAsciiName(this.skinComboBox.SelectedValue.ToString(), 1)[0];
-		this.dtmfSystem.usFirstDigitTime = ushort.Parse(this.firstDigitTimeComboBox.SelectedItem.ToString());
+		if (this.firstDigitTimeComboBox.SelectedItem != null)
+			this.dtmfSystem.usFirstDigitTime = ushort.Parse(this.firstDigitTimeComboBox.SelectedItem.ToString());
 		this.dtmfSystem.usFirstDigitDelayTime = (ushort)this.firstDigitDelayUpDown.Value;
-		this.dtmfSystem.usStarAndCrossDigitTime = ushort.Parse(this.starCrossTimeComboBox.SelectedItem.ToString());
+		if (this.starCrossTimeComboBox.SelectedItem != null)
+			this.dtmfSystem.usStarAndCrossDigitTime = ushort.Parse(this.starCrossTimeComboBox.SelectedItem.ToString());
 		this.systemHelper.SaveSystem(this.dtmfSystem, ((ConfigEditorForm)this.ParentForm).Document);
 	}
 
