@@ -16,6 +16,10 @@ public class ChannelPanel : UserControl
 
     private CHANNEL_PARA_T channel;
 
+    /// <summary>Set once the document's tree has handed the page a channel; the pages that ConfigEditorForm makes ahead hold a
+    /// placeholder until then, which they must not save.</summary>
+    private bool showsChannel;
+
     private RadioDataHelper helper = new RadioDataHelper();
 
     private ConfigListBuilder listBuilder = new ConfigListBuilder();
@@ -35,7 +39,7 @@ public class ChannelPanel : UserControl
     {
         ApplyTexts();
         RefreshLists(channel);
-        ShowChannel(channel, true);
+        ShowValues();
     }
 
     private void ApplyTexts()
@@ -100,13 +104,17 @@ public class ChannelPanel : UserControl
             control.Visible = digital;
     }
 
-    /// <summary>Takes the channel and, when showValues is set, shows its values.</summary>
+    /// <summary>Takes the channel that the document's tree hands the page and, when showValues is set, shows its values.</summary>
     protected void ShowChannel(CHANNEL_PARA_T channel, bool showValues)
     {
         this.channel = channel;
-        if (!showValues)
-            return;
+        showsChannel = true;
+        if (showValues)
+            ShowValues();
+    }
 
+    private void ShowValues()
+    {
         nameBox.Text = helper.DecodeUnicodeName(channel.ucnName);
         rxFreqBox.Text = FormatMHz(channel.uiRxFreq);
         txFreqBox.Text = FormatMHz(channel.uiTxFreq);
@@ -134,6 +142,8 @@ public class ChannelPanel : UserControl
     /// <summary>Writes the page into the channel and the channel into the document.</summary>
     public void ApplyChanges()
     {
+        if (!showsChannel)
+            return;
         string oldName = helper.DecodeUnicodeName(channel.ucnName);
         if (nameBox.Text.Trim() == string.Empty || listBuilder.HasDuplicateName(nameBox.Text.Trim(), channel.ucChId, Document))
             nameBox.Text = oldName;

@@ -181,4 +181,18 @@ public class ChannelViewTests
             Assert.Equal(1, cef.Document.GetGeneralPara().ucAllowBeMonitored);
         });
     }
+
+    // The four channel pages that the form makes ahead hold a placeholder channel (id 0); Mono validates them on closing.
+    [Fact]
+    public void ValidatingEveryPageOfAnUneditedDocumentChangesNoChannel()
+    {
+        WithEditor(cef =>
+        {
+            Func<string> channels = () => string.Join(", ", cef.Document.GetChannelParameters().Select(c => c.ucChId + " " + c.ucChannelType + " " + new RadioDataHelper().DecodeUnicodeName(c.ucnName)));
+            string before = channels();
+            cef.ValidateChildren();
+            Assert.Equal(before, channels());
+            Assert.False((bool)Ui.Call(cef, "HasUnsavedChanges"));
+        });
+    }
 }
