@@ -1910,4 +1910,13 @@ public sealed class RadioDataHelper
         g.Dispose();
         comboBox.DropDownWidth = maxWidth;
     }
+
+    /// <summary>
+    /// 单元格的值不同时才写入: under Mono each write repaints the row, so a list that fills its cells from RowPostPaint would repaint without end
+    /// </summary>
+    public void SetCellValue(DataGridViewCell cell, object value)
+    {
+        if (!object.Equals(cell.Value, value))
+            cell.Value = value;
+    }
 }

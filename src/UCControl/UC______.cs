@@ -99,12 +99,12 @@ public sealed class ContactListControl2 : UserControl
                               TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
         TWO_TONE_CONTACT_T _tt = (TWO_TONE_CONTACT_T)this.dgvTT.Rows[e.RowIndex].DataBoundItem;                                   
         //行所在的Cell中自动填充其内容
-        this.dgvTT.Rows[e.RowIndex].Cells[1].Value = b_para.DecodeUnicodeName(_tt.ucnName);            
-        this.dgvTT.Rows[e.RowIndex].Cells[2].Value = ((_tt.ucSendFormat == 1)?RadioDataHelper.CurrentText[StringResolver.ResolveString(1506425332)] 
-                                                                             : RadioDataHelper.CurrentText[StringResolver.ResolveString(1506425321)]);
-        this.dgvTT.Rows[e.RowIndex].Cells[3].Value = b_tts.GetSystemName(_tt.ucTwoToneSys, ((ConfigEditorForm)this.ParentForm).Document);
-        this.dgvTT.Rows[e.RowIndex].Cells[4].Value = b_para.DivideAsDecimal((int)_tt.usFistToneFreq, 10);
-        this.dgvTT.Rows[e.RowIndex].Cells[5].Value = b_para.DivideAsDecimal((int)_tt.usSecondToneFreq, 10);
+        b_para.SetCellValue(this.dgvTT.Rows[e.RowIndex].Cells[1], b_para.DecodeUnicodeName(_tt.ucnName));            
+        b_para.SetCellValue(this.dgvTT.Rows[e.RowIndex].Cells[2], ((_tt.ucSendFormat == 1)?RadioDataHelper.CurrentText[StringResolver.ResolveString(1506425332)] 
+                                                                             : RadioDataHelper.CurrentText[StringResolver.ResolveString(1506425321)]));
+        b_para.SetCellValue(this.dgvTT.Rows[e.RowIndex].Cells[3], b_tts.GetSystemName(_tt.ucTwoToneSys, ((ConfigEditorForm)this.ParentForm).Document));
+        b_para.SetCellValue(this.dgvTT.Rows[e.RowIndex].Cells[4], b_para.DivideAsDecimal((int)_tt.usFistToneFreq, 10));
+        b_para.SetCellValue(this.dgvTT.Rows[e.RowIndex].Cells[5], b_para.DivideAsDecimal((int)_tt.usSecondToneFreq, 10));
     }
     //在选中的行的Cell中打对勾
     private void dgvTT_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -225,7 +225,8 @@ public sealed class ContactListControl2 : UserControl
             this.btnNew.Enabled = true;
             return;
         }
-        //出现一个空的表格行
+        //出现一个空的表格行 (新的绑定上下文: under Mono the old one keeps the current row, which a delete may have removed)
+        this.dgvTT.BindingContext = new BindingContext();
         this.dgvTT.DataSource = null;
         this.dgvTT.AutoGenerateColumns = false;
         //绑定到结果列表

@@ -21,7 +21,7 @@ public class ConfigEditorPageTests
             value = int.TryParse(part, out index) ? ((IList)value)[index] : value.GetType().GetField(part).GetValue(value);
         }
         byte[] text = value as byte[];
-        return text != null ? Encoding.Unicode.GetString(text, 0, text.Length & ~1).TrimEnd('\0') : value.ToString();
+        return text != null ? Encoding.Unicode.GetString(text, 0, text.Length & ~1).TrimEnd('\0') : Convert.ToString(value);
     }
 
     /// <summary>Sets a control as the user does: types a text, turns a number, picks an item, ticks a box, types into a grid's first cell.</summary>
@@ -185,5 +185,103 @@ public class ConfigEditorPageTests
         object document = EditLands(1506433201, "firstDigitDelayUpDown", 150, "GetDtmfSystems.0.usFirstDigitDelayTime", "150");
         Assert.Equal("6 500 0", string.Join(" ", new[] { "ucRate", "usFirstDigitTime", "usStarAndCrossDigitTime" }.Select(field => Read(document, "GetDtmfSystems.0." + field))));
         EditLands(1506433201, "speedComboBox", 1, "GetDtmfSystems.0.ucRate", "10");
+    }
+
+    // Row 1 is the grid's current cell, which begins its edit (EditOnEnter) before the row is painted with its message.
+    [Fact]
+    public void PresetSmsPageKeepsEveryRowsMessage()
+    {
+        Ui.Run(() =>
+        {
+            RadioConfig document;
+            using (ConfigEditorForm editor = Ui.OpenEditor())
+            {
+                TreeView tree = Ui.Field<TreeView>(editor, "treeView");
+                tree.SelectedNode = tree.Nodes.Find(StringResolver.ResolveString(1506414362), true)[0];
+                Control page = editor.FindPanelForNode(tree.SelectedNode);
+                DataGridView grid = Ui.Field<DataGridView>(page, "DgvData");
+                foreach (int row in new[] { 0, 1 })
+                {
+                    grid.CurrentCell = grid[0, row];
+                    grid.BeginEdit(false);
+                    grid.EditingControl.Text = row == 0 ? "Hello Field7" : "Msg 42";
+                }
+                Ui.Call(page, "OnValidated", EventArgs.Empty);
+                document = editor.Document;
+            }
+            // File > Open shows the document in a new window.
+            using (ConfigEditorForm editor = new ConfigEditorForm(document, System.IO.Path.Combine(System.IO.Path.GetTempPath(), "editor-test")))
+            {
+                editor.Show();
+                TreeView tree = Ui.Field<TreeView>(editor, "treeView");
+                tree.SelectedNode = tree.Nodes.Find(StringResolver.ResolveString(1506414362), true)[0];
+                Control page = editor.FindPanelForNode(tree.SelectedNode);
+                WritesCellsOnce(Ui.Field<DataGridView>(page, "DgvData"));
+                Ui.Call(page, "OnValidated", EventArgs.Empty);
+                Assert.Equal("Hello Field7 | Msg 42", Read(document, "GetPresetSms.0.ucnData") + " | " + Read(document, "GetPresetSms.1.ucnData"));
+            }
+        });
+    }
+
+    /// <summary>Opens a new document in ConfigEditorForm, lets the setup change it, selects the node of that key and runs the body on its page.</summary>
+    private static void OnPage(int nodeKey, Action<ConfigEditorForm, Control> body, Action<RadioConfig> setup = null)
+    {
+        Ui.Run(() =>
+        {
+            using (ConfigEditorForm editor = Ui.OpenEditor())
+            {
+                if (setup != null)
+                    setup(editor.Document);
+                TreeView tree = Ui.Field<TreeView>(editor, "treeView");
+                tree.SelectedNode = tree.Nodes.Find(StringResolver.ResolveString(nodeKey), true)[0];
+                body(editor, editor.FindPanelForNode(tree.SelectedNode));
+            }
+        });
+    }
+
+    /// <summary>Paints the grid twice: a list that writes its cells from RowPostPaint must write nothing the second time (under
+    /// Mono each write repaints the row, without end).</summary>
+    private static void WritesCellsOnce(DataGridView grid)
+    {
+        grid.Refresh();
+        int writes = 0;
+        grid.CellValueChanged += delegate { writes++; };
+        grid.Refresh();
+        Assert.Equal(0, writes);
+    }
+
+    [Theory]
+    [InlineData(1506440911, "contactGrid")]
+    [InlineData(1506425614, "dgvTT")]
+    [InlineData(1506437867, "dgvDtmfList")]
+    public void ContactGridsWriteTheirCellsOnce(int node, string gridName)
+    {
+        OnPage(node, (editor, page) => WritesCellsOnce(Ui.Field<DataGridView>(page, gridName)));
+    }
+
+    // The list holds a second record; its row is ticked and made the current cell, as a click does, then deleted.
+    [Theory]
+    [InlineData(1506440911, "GetDmrContacts", "contactGrid", "ContactGrid_CellClick", "DeleteButton_Click")]
+    [InlineData(1506425614, "GetTwoToneContacts", "dgvTT", "dgvTT_CellClick", "btnDelete_Click")]
+    [InlineData(1506431885, "GetFiveToneContacts", "dgvList", "dgvList_CellClick", "btnRemove_Click")]
+    public void DeletingTheLastRowOfAContactList(int node, string records, string gridName, string cellClick, string delete)
+    {
+        OnPage(node, (editor, page) =>
+        {
+            DataGridView grid = Ui.Field<DataGridView>(page, gridName);
+            Assert.Equal(2, grid.Rows.Count);
+            grid.CurrentCell = grid[0, 1];
+            Ui.Call(page, cellClick, grid, new DataGridViewCellEventArgs(0, 1));
+            Ui.AnswerMessageBox(text => { }, DialogResult.OK);
+            Ui.Call(page, delete, null, EventArgs.Empty);
+            Assert.Equal(1, ((IList)editor.Document.GetType().GetMethod(records).Invoke(editor.Document, null)).Count);
+            Assert.Equal(1, grid.Rows.Count);
+        }, document =>
+        {
+            IList list = (IList)document.GetType().GetMethod(records).Invoke(document, null);
+            object copy = list[0];
+            copy.GetType().GetField("ucId").SetValue(copy, (byte)1);
+            list.Add(copy);
+        });
     }
 }

@@ -76,9 +76,9 @@ internal static class Ui
         timer.Start();
     }
 
-    /// <summary>When a message box opens, hands its text to the answer and closes it (once). Under Mono a
-    /// message box is a form of an internal class, which keeps its text in msgbox_text.</summary>
-    public static void AnswerMessageBox(Action<string> answer)
+    /// <summary>When a message box opens, hands its text to the answer and closes it (once), with the button
+    /// given or else as its close box does. Under Mono a message box is a form of an internal class, which keeps its text in msgbox_text.</summary>
+    public static void AnswerMessageBox(Action<string> answer, DialogResult button = DialogResult.None)
     {
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += delegate
@@ -90,6 +90,7 @@ internal static class Ui
                     timer.Stop();
                     timer.Dispose();
                     answer(Field<string>(form, "msgbox_text"));
+                    form.DialogResult = button;
                     form.Close();
                     return;
                 }

@@ -45,6 +45,8 @@ public sealed class FiveToneContactPage : UserControl
 
     private void RefreshList()
     {
+        // A new binding context: under Mono the old one keeps the current row, which a delete may have removed.
+        this.dgvList.BindingContext = new BindingContext();
         this.dgvList.DataSource = null;
         if (Document.GetFiveToneContacts().Count <= 0)
         {

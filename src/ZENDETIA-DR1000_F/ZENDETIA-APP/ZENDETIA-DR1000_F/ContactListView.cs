@@ -49,6 +49,8 @@ public sealed class ContactListView : UserControl
     {
         if (((ConfigEditorForm)this.ParentForm).Document.GetDmrContacts().Count > 0)
         {
+            // 新的绑定上下文: under Mono the old one keeps the current row, which a delete may have removed
+            this.contactGrid.BindingContext = new BindingContext();
             this.contactGrid.DataSource = null;
             this.contactGrid.AutoGenerateColumns = false;
             this.contactGrid.DataSource = ((ConfigEditorForm)this.ParentForm).Document.GetDmrContacts();
@@ -80,10 +82,10 @@ public sealed class ContactListView : UserControl
             this.contactGrid.RowHeadersDefaultCellStyle.ForeColor,
             TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
         DMR_CONTACT_T contact = (DMR_CONTACT_T)this.contactGrid.Rows[e.RowIndex].DataBoundItem;
-        this.contactGrid.Rows[e.RowIndex].Cells[1].Value = this.helper.DecodeUnicodeName(contact.ucnName);
+        this.helper.SetCellValue(this.contactGrid.Rows[e.RowIndex].Cells[1], this.helper.DecodeUnicodeName(contact.ucnName));
         this.contactManager.SplitCallId(contact.ulCallId, ref this.callType, ref this.callNumber);
-        this.contactGrid.Rows[e.RowIndex].Cells[2].Value = this.GetCallTypeText(this.callType);
-        this.contactGrid.Rows[e.RowIndex].Cells[3].Value = this.callNumber.ToString();
+        this.helper.SetCellValue(this.contactGrid.Rows[e.RowIndex].Cells[2], this.GetCallTypeText(this.callType));
+        this.helper.SetCellValue(this.contactGrid.Rows[e.RowIndex].Cells[3], this.callNumber.ToString());
     }
     private string GetCallTypeText(int type)
     {

@@ -47,7 +47,10 @@ public sealed class PresetEditor : System.Windows.Forms.UserControl
     {
         DgvData.RowCount = 10;
         DgvData.AutoGenerateColumns = false;
+        //EditOnEnter が空のセルで始めた編集は、メッセージとして保存しない
+        DgvData.CancelEdit();
         DgvData.DataSource = ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dzn();
+        DgvData.CancelEdit();
         DgvData.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
     }
 
@@ -122,7 +125,7 @@ public sealed class PresetEditor : System.Windows.Forms.UserControl
 
         if ( DataPresetString.ucId != 255 )
         {
-            DgvData.Rows[ e.RowIndex ].Cells[ 0 ].Value = _Cnv.DecodeFixedString( DataPresetString.ucnData );
+            _DataWork.SetCellValue( DgvData.Rows[ e.RowIndex ].Cells[ 0 ] , _Cnv.DecodeFixedString( DataPresetString.ucnData ) );
         }
     }
 

@@ -109,9 +109,9 @@ public sealed class ContactListControl : UserControl
         System.Windows.Forms.TextRenderer.DrawText(graphics, rowNumber.ToString(), dgvDtmfList.RowHeadersDefaultCellStyle.Font, headerBounds, dgvDtmfList.RowHeadersDefaultCellStyle.ForeColor, System.Windows.Forms.TextFormatFlags.Right | System.Windows.Forms.TextFormatFlags.VerticalCenter);
         contact = (AppConfig.Model.DTMF_CONTACT_T)dgvDtmfList.Rows[e.RowIndex].DataBoundItem;
 
-        dgvDtmfList.Rows[e.RowIndex].Cells[2].Value = dataHelper.DecodeAsciiName(contact.ucnDTMFCode);
+        dataHelper.SetCellValue(dgvDtmfList.Rows[e.RowIndex].Cells[2], dataHelper.DecodeAsciiName(contact.ucnDTMFCode));
         //DTMFネームをテキストで一覧へ書く
-        dgvDtmfList.Rows[e.RowIndex].Cells[1].Value = dataHelper.DecodeUnicodeName(contact.ucnName);
+        dataHelper.SetCellValue(dgvDtmfList.Rows[e.RowIndex].Cells[1], dataHelper.DecodeUnicodeName(contact.ucnName));
     }
 
     /// <summary>
