@@ -40,6 +40,8 @@ namespace BFDX.Windows.Forms
                 ChangingText = true;
                 Text = text;
             }
+            // Mono leaves ChangingText set when the text did not change, and then takes the next keystroke for no edit.
+            ChangingText = false;
         }
 
         protected override void ValidateEditText()

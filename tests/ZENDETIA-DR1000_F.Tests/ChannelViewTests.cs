@@ -195,4 +195,20 @@ public class ChannelViewTests
             Assert.False((bool)Ui.Call(cef, "HasUnsavedChanges"));
         });
     }
+
+    // Typed and left, 300 shows as the maximum, 255; then 9 is typed (one keystroke) and the document is saved as the main window saves it.
+    [Fact]
+    public void RemoteControlPageSavesATimeTypedAfterAnOutOfRangeOne()
+    {
+        WithEditor(cef =>
+        {
+            NumericUpDown box = Part<NumericUpDown>(Open(cef, 1506411216), "monitorTimeBox");
+            box.Text = "300";
+            Ui.Call(box, "OnLostFocus", EventArgs.Empty);
+            Assert.Equal("255", box.Text);
+            box.Text = "9";
+            cef.ValidateChildren(ValidationConstraints.Visible);
+            Assert.Equal(9, cef.Document.GetGeneralPara().ucBeMonitoredTime);
+        });
+    }
 }

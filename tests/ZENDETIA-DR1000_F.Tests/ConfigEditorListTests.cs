@@ -96,4 +96,25 @@ public class ConfigEditorListTests
             }
         });
     }
+
+    // With "2-Tone systems" selected, a right click on "Quick call" and Add adds a quick call.
+    [Fact]
+    public void TheContextMenuActsOnTheNodeThatWasRightClicked()
+    {
+        Ui.Run(() =>
+        {
+            using (ConfigEditorForm editor = Ui.OpenEditor())
+            {
+                TreeView tree = Ui.Field<TreeView>(editor, "treeView");
+                tree.SelectedNode = tree.Nodes.Find(StringResolver.ResolveString(1506411794), true)[0];
+                TreeNode quickCall = tree.Nodes.Find(StringResolver.ResolveString(1506411886), true)[0];
+                int systems = editor.Document.GetTwoToneSystems().Count;
+                int quickCalls = editor.Document.GetTwoToneProperties().Count;
+                Ui.Call(editor, "ContextMenu_Popup", quickCall.ContextMenu, EventArgs.Empty);
+                Click(editor, quickCall);
+                Assert.Equal(systems, editor.Document.GetTwoToneSystems().Count);
+                Assert.Equal(quickCalls + 1, editor.Document.GetTwoToneProperties().Count);
+            }
+        });
+    }
 }

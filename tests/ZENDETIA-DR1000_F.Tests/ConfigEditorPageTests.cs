@@ -284,4 +284,37 @@ public class ConfigEditorPageTests
             list.Add(copy);
         });
     }
+
+    // The one-touch grid's combo cells hold keys ("255", "0", ...); they show their lists' texts, and a call mode picked in a cell's drop-down is saved as its key.
+    [Fact]
+    public void OneTouchGridShowsItsTextsAndSavesAPickedCallMode()
+    {
+        RadioConfig document = null;
+        OnPage(1506417400, (editor, page) =>
+        {
+            DataGridView grid = Ui.Field<DataGridView>(page, "dataGridView");
+            Assert.Equal(new[] { RadioDataHelper.CurrentText["os_none_opt"] }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(cell => cell.FormattedValue).Distinct());
+            grid.CurrentCell = grid[0, 0];
+            grid.BeginEdit(false);
+            ComboBox mode = (ComboBox)grid.EditingControl;
+            Assert.Equal(3, mode.Items.Count);
+            mode.SelectedIndex = 1;
+            Ui.Call(mode, "OnSelectionChangeCommitted", EventArgs.Empty);
+            grid.EndEdit();
+            Ui.Call(page, "OnValidated", EventArgs.Empty);
+            Assert.Equal(0, editor.Document.GetFunctionKeys().tOneTouchList[0].ucCallMode);
+            document = editor.Document;
+        });
+        Ui.Run(() =>
+        {
+            using (ConfigEditorForm editor = new ConfigEditorForm(document, System.IO.Path.Combine(System.IO.Path.GetTempPath(), "editor-test")))
+            {
+                editor.Show();
+                TreeView tree = Ui.Field<TreeView>(editor, "treeView");
+                tree.SelectedNode = tree.Nodes.Find(StringResolver.ResolveString(1506417400), true)[0];
+                DataGridView grid = Ui.Field<DataGridView>(editor.FindPanelForNode(tree.SelectedNode), "dataGridView");
+                Assert.Equal(RadioDataHelper.CurrentText["gen_mode_digital"], grid[0, 0].FormattedValue);
+            }
+        });
+    }
 }

@@ -289,6 +289,7 @@ public sealed class ConfigEditorForm : Form
     private void AddContextMenu(TreeNode node, string text)
     {
         node.ContextMenu = new ContextMenu();
+        node.ContextMenu.Tag = node;
         node.ContextMenu.Popup += new EventHandler(ContextMenu_Popup);
         MenuItem item = new MenuItem(text);
         node.ContextMenu.MenuItems.Add(item);
@@ -299,6 +300,8 @@ public sealed class ConfigEditorForm : Form
     {
         ContextMenu menu = (ContextMenu)sender;
         MenuItem item = menu.MenuItems[0];
+        // 右键的节点 (under Mono the click that selects it comes after the menu has closed)
+        treeView.SelectedNode = (TreeNode)menu.Tag;
         TreeNode node = treeView.SelectedNode;
         int count = 0;
         if (item.Text == GetLabel(1506412364))

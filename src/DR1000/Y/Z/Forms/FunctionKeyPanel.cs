@@ -307,6 +307,18 @@ public sealed class FunctionKeyPanel : UserControl
             cmuColumn3.DataSource = listProvider.GetPresetSmsItems(((ConfigEditorForm)ParentForm).Document);
         }
 
+        // 已有的单元格取得列的列表 (Mono does not hand a column's list on to the cells that exist)
+        foreach (DataGridViewRow row in dataGridView.Rows)
+        {
+            foreach (DataGridViewComboBoxColumn column in new DataGridViewComboBoxColumn[] { cmuColumn0, cmuColumn3 })
+            {
+                DataGridViewComboBoxCell cell = (DataGridViewComboBoxCell)row.Cells[column.Index];
+                cell.DisplayMember = column.DisplayMember;
+                cell.ValueMember = column.ValueMember;
+                cell.DataSource = column.DataSource;
+            }
+        }
+
         // 数据绑定
         for (int i = 0; i < OneTouchCount; i++)
         {
@@ -427,6 +439,9 @@ public sealed class FunctionKeyPanel : UserControl
             dataGridView.Rows[i].Cells[2].ReadOnly = true;
             dataGridView.Rows[i].Cells[3].ReadOnly = true;
         }
+
+        // EditOnEnter 在单元格取得列表之前开始的编辑, 其下拉框为空
+        dataGridView.CancelEdit();
     }
 
     /// <summary>
@@ -766,6 +781,35 @@ public sealed class FunctionKeyPanel : UserControl
             // 只读
             dgvcbCell.ReadOnly = true;
         }
+    }
+
+    /// <summary>
+    /// 显示单元格值的文字 (Mono's combo cells show their raw value)
+    /// </summary>
+    private void dataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+    {
+        DataGridViewComboBoxCell cell = dataGridView[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
+        IList<ListItem> items = cell == null ? null : cell.DataSource as IList<ListItem>;
+        if (items == null || e.Value == null) return;
+        foreach (ListItem item in items)
+        {
+            if (item.Key == e.Value.ToString())
+            {
+                e.Value = item.Value;
+                e.FormattingApplied = true;
+            }
+        }
+    }
+
+    /// <summary>
+    /// 编辑的下拉框提交选中项的值 (Mono commits the item's text)
+    /// </summary>
+    private void dataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+    {
+        ComboBox combo = dataGridView.EditingControl as ComboBox;
+        DataGridViewCell cell = dataGridView.CurrentCell;
+        if (combo != null && combo.SelectedValue != null && cell.RowIndex == e.RowIndex && cell.ColumnIndex == e.ColumnIndex && !combo.SelectedValue.Equals(cell.Value))
+            cell.Value = combo.SelectedValue;
     }
 
     /// <summary>
@@ -1340,6 +1384,8 @@ public sealed class FunctionKeyPanel : UserControl
         this.dataGridView.TabIndex = 20;
         this.dataGridView.DataError += new DataGridViewDataErrorEventHandler(this.dataGridView_DataError);
         this.dataGridView.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.dataGridView_EditingControlShowing);
+        this.dataGridView.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dataGridView_CellFormatting);
+        this.dataGridView.CellValueChanged += new DataGridViewCellEventHandler(this.dataGridView_CellValueChanged);
         // 
         // cmuColumn0
         // 
