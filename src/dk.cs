@@ -412,7 +412,7 @@ public sealed class QuickCallSettingsPanel : UserControl
         this.PttBasic.Location = new System.Drawing.Point(0, 0);
         this.PttBasic.Name = StringResolver.ResolveString(1506437536);
         this.PttBasic.RowCount = 18;
-        this.PttBasic.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+        this.PttBasic.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F)); // Mono draws no text in a label lower than its font
         this.PttBasic.RowStyles.Add(new System.Windows.Forms.RowStyle());
         this.PttBasic.RowStyles.Add(new System.Windows.Forms.RowStyle());
         this.PttBasic.RowStyles.Add(new System.Windows.Forms.RowStyle());

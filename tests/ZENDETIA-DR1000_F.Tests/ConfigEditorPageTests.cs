@@ -89,6 +89,8 @@ public class ConfigEditorPageTests
                         Control[] shown = split.Panel2.Controls.Cast<Control>().Where(control => control.Visible).ToArray();
                         if (shown.Length != 1 || shown[0].Name != name || shown[0].Controls.Count == 0)
                             failures.Add(node.Text + ": " + string.Join(", ", shown.Select(control => control.Name)));
+                        else if (shown[0] is TitleBannerControl && Ui.Field<Label>(shown[0], "lText").Text != node.Text)
+                            failures.Add(node.Text + ": titled " + Ui.Field<Label>(shown[0], "lText").Text);
                     }
                     catch (Exception e)
                     {

@@ -1239,8 +1239,8 @@ public sealed class ConfigEditorForm : Form
             {
                 TitleBannerControl banner = new TitleBannerControl();
                 banner.Name = StringResolver.ResolveString(1506412222);
-                banner.SetCaption(e.Node.Text);
                 AddPanel(banner, e.Node);
+                banner.SetCaption(e.Node.Text);
             }
             else
             {

@@ -44,7 +44,7 @@ public sealed class TitleBannerControl : UserControl
     this.lText.Font = new System.Drawing.Font("ו", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
     this.lText.Location = new System.Drawing.Point(0, 0);
     this.lText.Name = "label1";
-    this.lText.Size = new System.Drawing.Size(263, 21);
+    this.lText.Size = new System.Drawing.Size(263, 30); // Mono draws no text in a label lower than its font
     this.lText.TabIndex = 0;
     this.lText.Text = "Call ID";
     this.lText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

@@ -366,7 +366,7 @@ public sealed class QuickCallSettingsPanel2 : UserControl
 		this.bodyTableLayoutPanel.Location = new Point(0, 0);
 		this.bodyTableLayoutPanel.Name = "bodyTableLayoutPanel";
 		this.bodyTableLayoutPanel.RowCount = 18;
-		this.bodyTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
+		this.bodyTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 30f)); // Mono draws no text in a label lower than its font
 		this.bodyTableLayoutPanel.RowStyles.Add(new RowStyle());
 		this.bodyTableLayoutPanel.RowStyles.Add(new RowStyle());
 		this.bodyTableLayoutPanel.RowStyles.Add(new RowStyle());

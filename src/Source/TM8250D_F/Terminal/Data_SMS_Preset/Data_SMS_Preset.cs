@@ -230,7 +230,7 @@ public sealed class PresetEditor : System.Windows.Forms.UserControl
         this.LaData.Font = new System.Drawing.Font( "MS UI Gothic" , 15.75F , System.Drawing.FontStyle.Bold , System.Drawing.GraphicsUnit.Point , ( ( byte )( 134 ) ) );
         this.LaData.Location = new System.Drawing.Point( 0 , 0 );
         this.LaData.Name = "LaData";
-        this.LaData.Size = new System.Drawing.Size( 297 , 21 );
+        this.LaData.Size = new System.Drawing.Size( 297 , 30 ); // Mono draws no text in a label lower than its font
         this.LaData.TabIndex = 6;
         this.LaData.Text = "プリセットメッセージ";
         this.LaData.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
