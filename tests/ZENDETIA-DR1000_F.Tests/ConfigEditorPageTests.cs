@@ -44,29 +44,39 @@ public class ConfigEditorPageTests
             control.Text = (string)value;
     }
 
-    /// <summary>Selects the node, sets one control of its page and leaves the page (its Validated event);
-    /// then the document holds the value, and a renamed item's node shows the new name.</summary>
-    private static object EditLands(int nodeKey, string control, object value, string path, string expected)
+    /// <summary>Opens the document (a new one when none is given) in ConfigEditorForm, lets the setup change it, selects
+    /// the node of that key and runs the body on its page; returns the document.</summary>
+    private static RadioConfig OnPage(int nodeKey, Action<ConfigEditorForm, Control> body, Action<RadioConfig> setup = null, RadioConfig document = null)
     {
-        object document = null;
         Ui.Run(() =>
         {
-            using (ConfigEditorForm editor = Ui.OpenEditor())
+            using (ConfigEditorForm editor = Ui.OpenEditor(document))
             {
+                if (setup != null)
+                    setup(editor.Document);
                 TreeView tree = Ui.Field<TreeView>(editor, "treeView");
-                TreeNode node = tree.Nodes.Find(StringResolver.ResolveString(nodeKey), true)[0];
-                tree.SelectedNode = node;
-                Control page = editor.FindPanelForNode(node);
-                Assert.NotEqual(expected, Read(editor.Document, path));
-                Set(Ui.Field<Control>(page, control), value);
-                Ui.Call(page, "OnValidated", EventArgs.Empty);
-                Assert.Equal(expected, Read(editor.Document, path));
-                if (value is string && node.Tag != null)
-                    Assert.Equal(expected, node.Text);
+                tree.SelectedNode = tree.Nodes.Find(StringResolver.ResolveString(nodeKey), true)[0];
+                body(editor, editor.FindPanelForNode(tree.SelectedNode));
                 document = editor.Document;
             }
         });
         return document;
+    }
+
+    /// <summary>Selects the node, sets one control of its page and leaves the page (its Validated event);
+    /// then the document holds the value, and a renamed item's node shows the new name.</summary>
+    private static RadioConfig EditLands(int nodeKey, string control, object value, string path, string expected)
+    {
+        return OnPage(nodeKey, (editor, page) =>
+        {
+            TreeNode node = Ui.Field<TreeView>(editor, "treeView").SelectedNode;
+            Assert.NotEqual(expected, Read(editor.Document, path));
+            Set(Ui.Field<Control>(page, control), value);
+            Ui.Call(page, "OnValidated", EventArgs.Empty);
+            Assert.Equal(expected, Read(editor.Document, path));
+            if (value is string && node.Tag != null)
+                Assert.Equal(expected, node.Text);
+        });
     }
 
     [Fact]
@@ -184,7 +194,7 @@ public class ConfigEditorPageTests
     [Fact]
     public void DtmfSystemPageKeepsValuesItsListsLackAndSavesAPickedSpeed()
     {
-        object document = EditLands(1506433201, "firstDigitDelayUpDown", 150, "GetDtmfSystems.0.usFirstDigitDelayTime", "150");
+        RadioConfig document = EditLands(1506433201, "firstDigitDelayUpDown", 150, "GetDtmfSystems.0.usFirstDigitDelayTime", "150");
         Assert.Equal("6 500 0", string.Join(" ", new[] { "ucRate", "usFirstDigitTime", "usStarAndCrossDigitTime" }.Select(field => Read(document, "GetDtmfSystems.0." + field))));
         EditLands(1506433201, "speedComboBox", 1, "GetDtmfSystems.0.ucRate", "10");
     }
@@ -193,52 +203,24 @@ public class ConfigEditorPageTests
     [Fact]
     public void PresetSmsPageKeepsEveryRowsMessage()
     {
-        Ui.Run(() =>
+        RadioConfig document = OnPage(1506414362, (editor, page) =>
         {
-            RadioConfig document;
-            using (ConfigEditorForm editor = Ui.OpenEditor())
+            DataGridView grid = Ui.Field<DataGridView>(page, "DgvData");
+            foreach (int row in new[] { 0, 1 })
             {
-                TreeView tree = Ui.Field<TreeView>(editor, "treeView");
-                tree.SelectedNode = tree.Nodes.Find(StringResolver.ResolveString(1506414362), true)[0];
-                Control page = editor.FindPanelForNode(tree.SelectedNode);
-                DataGridView grid = Ui.Field<DataGridView>(page, "DgvData");
-                foreach (int row in new[] { 0, 1 })
-                {
-                    grid.CurrentCell = grid[0, row];
-                    grid.BeginEdit(false);
-                    grid.EditingControl.Text = row == 0 ? "Hello Field7" : "Msg 42";
-                }
-                Ui.Call(page, "OnValidated", EventArgs.Empty);
-                document = editor.Document;
+                grid.CurrentCell = grid[0, row];
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = row == 0 ? "Hello Field7" : "Msg 42";
             }
-            // File > Open shows the document in a new window.
-            using (ConfigEditorForm editor = new ConfigEditorForm(document, System.IO.Path.Combine(System.IO.Path.GetTempPath(), "editor-test")))
-            {
-                editor.Show();
-                TreeView tree = Ui.Field<TreeView>(editor, "treeView");
-                tree.SelectedNode = tree.Nodes.Find(StringResolver.ResolveString(1506414362), true)[0];
-                Control page = editor.FindPanelForNode(tree.SelectedNode);
-                WritesCellsOnce(Ui.Field<DataGridView>(page, "DgvData"));
-                Ui.Call(page, "OnValidated", EventArgs.Empty);
-                Assert.Equal("Hello Field7 | Msg 42", Read(document, "GetPresetSms.0.ucnData") + " | " + Read(document, "GetPresetSms.1.ucnData"));
-            }
+            Ui.Call(page, "OnValidated", EventArgs.Empty);
         });
-    }
-
-    /// <summary>Opens a new document in ConfigEditorForm, lets the setup change it, selects the node of that key and runs the body on its page.</summary>
-    private static void OnPage(int nodeKey, Action<ConfigEditorForm, Control> body, Action<RadioConfig> setup = null)
-    {
-        Ui.Run(() =>
+        // File > Open shows the document in a new window.
+        OnPage(1506414362, (editor, page) =>
         {
-            using (ConfigEditorForm editor = Ui.OpenEditor())
-            {
-                if (setup != null)
-                    setup(editor.Document);
-                TreeView tree = Ui.Field<TreeView>(editor, "treeView");
-                tree.SelectedNode = tree.Nodes.Find(StringResolver.ResolveString(nodeKey), true)[0];
-                body(editor, editor.FindPanelForNode(tree.SelectedNode));
-            }
-        });
+            WritesCellsOnce(Ui.Field<DataGridView>(page, "DgvData"));
+            Ui.Call(page, "OnValidated", EventArgs.Empty);
+            Assert.Equal("Hello Field7 | Msg 42", Read(document, "GetPresetSms.0.ucnData") + " | " + Read(document, "GetPresetSms.1.ucnData"));
+        }, null, document);
     }
 
     /// <summary>Paints the grid twice: a list that writes its cells from RowPostPaint must write nothing the second time (under
@@ -291,8 +273,7 @@ public class ConfigEditorPageTests
     [Fact]
     public void OneTouchGridShowsItsTextsAndSavesAPickedCallMode()
     {
-        RadioConfig document = null;
-        OnPage(1506417400, (editor, page) =>
+        RadioConfig document = OnPage(1506417400, (editor, page) =>
         {
             DataGridView grid = Ui.Field<DataGridView>(page, "dataGridView");
             Assert.Equal(new[] { RadioDataHelper.CurrentText["os_none_opt"] }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(cell => cell.FormattedValue).Distinct());
@@ -305,18 +286,9 @@ public class ConfigEditorPageTests
             grid.EndEdit();
             Ui.Call(page, "OnValidated", EventArgs.Empty);
             Assert.Equal(0, editor.Document.GetFunctionKeys().tOneTouchList[0].ucCallMode);
-            document = editor.Document;
         });
-        Ui.Run(() =>
-        {
-            using (ConfigEditorForm editor = new ConfigEditorForm(document, System.IO.Path.Combine(System.IO.Path.GetTempPath(), "editor-test")))
-            {
-                editor.Show();
-                TreeView tree = Ui.Field<TreeView>(editor, "treeView");
-                tree.SelectedNode = tree.Nodes.Find(StringResolver.ResolveString(1506417400), true)[0];
-                DataGridView grid = Ui.Field<DataGridView>(editor.FindPanelForNode(tree.SelectedNode), "dataGridView");
-                Assert.Equal(RadioDataHelper.CurrentText["gen_mode_digital"], grid[0, 0].FormattedValue);
-            }
-        });
+        // File > Open shows the document in a new window.
+        OnPage(1506417400, (editor, page) =>
+            Assert.Equal(RadioDataHelper.CurrentText["gen_mode_digital"], Ui.Field<DataGridView>(page, "dataGridView")[0, 0].FormattedValue), null, document);
     }
 }

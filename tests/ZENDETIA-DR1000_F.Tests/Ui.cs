@@ -99,12 +99,13 @@ internal static class Ui
         timer.Start();
     }
 
-    /// <summary>Opens ConfigEditorForm on a new default document, band 400–470 MHz, as File > New does.</summary>
-    public static ConfigEditorForm OpenEditor()
+    /// <summary>Opens ConfigEditorForm, band 400–470 MHz, on a new default document as File > New does, or on
+    /// the document given as File > Open does.</summary>
+    public static ConfigEditorForm OpenEditor(RadioConfig document = null)
     {
         RadioDataHelper.RadioLimits.uiLowFreq = 400;
         RadioDataHelper.RadioLimits.uiHighFreq = 470;
-        RadioConfig document = new RadioDataHelper().BuildDefaultConfig(RadioDataHelper.DefaultModel);
+        document = document ?? new RadioDataHelper().BuildDefaultConfig(RadioDataHelper.DefaultModel);
         ConfigEditorForm editor = new ConfigEditorForm(document, System.IO.Path.Combine(System.IO.Path.GetTempPath(), "editor-test"));
         editor.Show();
         return editor;
