@@ -223,6 +223,21 @@ public class ConfigEditorPageTests
         }, null, document);
     }
 
+    // Under Mono a row's editor commits "" when the row is only clicked, or cleared, and left: that row is free, and so is a one-touch entry that used it.
+    [Fact]
+    public void PresetSmsPageFreesARowLeftEmpty()
+    {
+        OnPage(1506414362, (editor, page) =>
+        {
+            DataGridView grid = Ui.Field<DataGridView>(page, "DgvData");
+            grid.CurrentCell = grid[0, 3];
+            grid.BeginEdit(false);
+            grid.EditingControl.Text = "";
+            Ui.Call(page, "OnValidated", EventArgs.Empty);
+            Assert.Equal("255 255", editor.Document.GetPresetSms()[3].ucId + " " + editor.Document.GetFunctionKeys().tOneTouchList[0].ucMsgId);
+        }, document => document.GetFunctionKeys().tOneTouchList[0].ucMsgId = 3);
+    }
+
     /// <summary>Paints the grid twice: a list that writes its cells from RowPostPaint must write nothing the second time (under
     /// Mono each write repaints the row, without end).</summary>
     private static void WritesCellsOnce(DataGridView grid)

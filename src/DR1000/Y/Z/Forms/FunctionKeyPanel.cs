@@ -784,19 +784,21 @@ public sealed class FunctionKeyPanel : UserControl
     }
 
     /// <summary>
-    /// 显示单元格值的文字 (Mono's combo cells show their raw value)
+    /// 显示单元格值的文字, 不在列表中的值显示为空 (Mono's combo cells show their raw value)
     /// </summary>
     private void dataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
         DataGridViewComboBoxCell cell = dataGridView[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
         IList<ListItem> items = cell == null ? null : cell.DataSource as IList<ListItem>;
         if (items == null || e.Value == null) return;
+        string key = e.Value.ToString();
+        e.Value = string.Empty;
+        e.FormattingApplied = true;
         foreach (ListItem item in items)
         {
-            if (item.Key == e.Value.ToString())
+            if (item.Key == key)
             {
                 e.Value = item.Value;
-                e.FormattingApplied = true;
             }
         }
     }

@@ -76,7 +76,7 @@ public sealed class PresetEditor : System.Windows.Forms.UserControl
         {
             for ( int Cnt = 0 ; Cnt < 10 ; Cnt++ )
             {
-                if ( DgvData[ 0 , Cnt ].Value != null )
+                if ( !string.IsNullOrEmpty( DgvData[ 0 , Cnt ].Value as string ) )
                 {
                     byte[] TmpSmsPresetMesgData = _Cnv.EncodeFixedString( ( string )( DgvData[ 0 , Cnt ].Value ) , _MaxInputLength );
 
@@ -166,7 +166,7 @@ public sealed class PresetEditor : System.Windows.Forms.UserControl
 
         try
         {
-            if ( DgvData[ 0 , rowIndexValue ].Value != null )
+            if ( !string.IsNullOrEmpty( DgvData[ 0 , rowIndexValue ].Value as string ) )
             {
                 byte[] TmpSmsPresetMesgData = _Cnv.EncodeFixedString( ( string )( DgvData[ 0 , rowIndexValue ].Value ) , this._MaxInputLength );
 
