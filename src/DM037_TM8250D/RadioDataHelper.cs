@@ -1919,4 +1919,34 @@ public sealed class RadioDataHelper
         if (!object.Equals(cell.Value, value))
             cell.Value = value;
     }
+
+    /// <summary>
+    /// 取得识别码为id的记录的索引, 没有时为-1
+    /// </summary>
+    public static int IndexOfId<T>(IList<T> records, byte id, Func<T, byte> idOf)
+    {
+        for (int i = 0; i < records.Count; i++)
+        {
+            if (idOf(records[i]) == id)
+            {
+                return i;
+            }
+        }
+        return -1;
+    }
+
+    /// <summary>
+    /// 取得小于limit且未使用的第一个识别码, 全部使用时为0
+    /// </summary>
+    public static byte FreeId<T>(IList<T> records, int limit, Func<T, byte> idOf)
+    {
+        for (int i = 0; i < limit; i++)
+        {
+            if (IndexOfId(records, (byte)i, idOf) < 0)
+            {
+                return (byte)i;
+            }
+        }
+        return 0;
+    }
 }

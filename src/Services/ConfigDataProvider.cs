@@ -29,14 +29,7 @@ public sealed class ConfigDataProvider
     /// <summary>First unused property id.</summary>
     public byte dtc(RadioConfig config)
     {
-        for (int i = 0; i < 6; i++)
-        {
-            if (FindIndex((byte)i, config) < 0)
-            {
-                return (byte)i;
-            }
-        }
-        return 0;
+        return RadioDataHelper.FreeId(config.GetSecondaryProperties(), 6, record => record.ucId);
     }
 
     /// <summary>Saves a property over the one with its id.</summary>
@@ -77,13 +70,6 @@ public sealed class ConfigDataProvider
 
     private int FindIndex(byte propertyId, RadioConfig config)
     {
-        for (int i = 0; i < config.GetSecondaryProperties().Count; i++)
-        {
-            if (config.GetSecondaryProperties()[i].ucId == propertyId)
-            {
-                return i;
-            }
-        }
-        return -1;
+        return RadioDataHelper.IndexOfId(config.GetSecondaryProperties(), propertyId, record => record.ucId);
     }
 }

@@ -52,14 +52,7 @@ public sealed class DtmfSystemHelper
 
     public byte NextFreeId(RadioConfig config)
     {
-        for (int i = 0; i < 8; i++)
-        {
-            if (FindIndex((byte)i, config) < 0)
-            {
-                return (byte)i;
-            }
-        }
-        return 0;
+        return RadioDataHelper.FreeId(config.GetDtmfSystems(), 8, record => record.ucId);
     }
 
     public DTMF_SYS_T FindSystem(byte id, RadioConfig config)
@@ -70,13 +63,6 @@ public sealed class DtmfSystemHelper
 
     private int FindIndex(byte id, RadioConfig config)
     {
-        for (int i = 0; i < config.GetDtmfSystems().Count; i++)
-        {
-            if (config.GetDtmfSystems()[i].ucId == id)
-            {
-                return i;
-            }
-        }
-        return -1;
+        return RadioDataHelper.IndexOfId(config.GetDtmfSystems(), id, record => record.ucId);
     }
 }

@@ -50,14 +50,7 @@ public sealed class FiveToneSeqService
     /// <summary>First unused sequence id.</summary>
     public byte jr(RadioConfig config)
     {
-        for (int i = 0; i < 32; i++)
-        {
-            if (FindIndex((byte)i, config) < 0)
-            {
-                return (byte)i;
-            }
-        }
-        return 0;
+        return RadioDataHelper.FreeId(config.GetFiveToneSequences(), 32, record => record.ucId);
     }
 
     public FIVE_TONE_SEQUENCE_T dtf(byte id, RadioConfig config)
@@ -68,13 +61,6 @@ public sealed class FiveToneSeqService
 
     private int FindIndex(byte id, RadioConfig config)
     {
-        for (int i = 0; i < config.GetFiveToneSequences().Count; i++)
-        {
-            if (config.GetFiveToneSequences()[i].ucId == id)
-            {
-                return i;
-            }
-        }
-        return -1;
+        return RadioDataHelper.IndexOfId(config.GetFiveToneSequences(), id, record => record.ucId);
     }
 }

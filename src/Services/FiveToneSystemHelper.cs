@@ -81,14 +81,7 @@ public sealed class FiveToneSystemHelper
 
     public byte NextFreeId(RadioConfig config)
     {
-        for (int i = 0; i < 8; i++)
-        {
-            if (FindIndex((byte)i, config) < 0)
-            {
-                return (byte)i;
-            }
-        }
-        return 0;
+        return RadioDataHelper.FreeId(config.GetFiveToneSystems(), 8, record => record.ucId);
     }
 
     public FIVE_TONE_SYS_T FindSystem(byte id, RadioConfig config)
@@ -99,13 +92,6 @@ public sealed class FiveToneSystemHelper
 
     private int FindIndex(byte id, RadioConfig config)
     {
-        for (int i = 0; i < config.GetFiveToneSystems().Count; i++)
-        {
-            if (config.GetFiveToneSystems()[i].ucId == id)
-            {
-                return i;
-            }
-        }
-        return -1;
+        return RadioDataHelper.IndexOfId(config.GetFiveToneSystems(), id, record => record.ucId);
     }
 }

@@ -70,14 +70,7 @@ public sealed class ToneSettingsRepository
     /// <summary>First unused system id.</summary>
     public byte cba(RadioConfig config)
     {
-        for (int i = 0; i < 4; i++)
-        {
-            if (FindIndex((byte)i, config) < 0)
-            {
-                return (byte)i;
-            }
-        }
-        return 0;
+        return RadioDataHelper.FreeId(config.GetTwoToneSystems(), 4, record => record.ucId);
     }
 
     public TWO_TONE_SYS_T dyc(byte id, RadioConfig config)
@@ -88,13 +81,6 @@ public sealed class ToneSettingsRepository
 
     private int FindIndex(byte id, RadioConfig config)
     {
-        for (int i = 0; i < config.GetTwoToneSystems().Count; i++)
-        {
-            if (config.GetTwoToneSystems()[i].ucId == id)
-            {
-                return i;
-            }
-        }
-        return -1;
+        return RadioDataHelper.IndexOfId(config.GetTwoToneSystems(), id, record => record.ucId);
     }
 }
