@@ -21,63 +21,47 @@ public class RadioLinkTests
     [Fact]
     public void ReadIsRefusedAtTheLicenceCheck()
     {
-        Ui.Run(() =>
-        {
-            using (Link link = new Link(false))
-            using (MainWindow window = new MainWindow())
-            {
-                Ui.Answer<DeviceWriteForm>(form =>
-                {
-                    Ui.Field<Button>(form, "executeButton").PerformClick();
-                    link.Close(form);
-                });
-                Ui.Field<ToolStripMenuItem>(window, "readMenuItem").PerformClick();
-
-                Assert.Equal(new[] { RadioDataHelper.ButtonLabels["tip_not_licensed"] }, link.Messages);
-                Assert.Empty(link.Requests);
-            }
-        });
+        RefusedAtTheLicenceCheck<DeviceWriteForm>("readMenuItem", null, form => Ui.Field<Button>(form, "executeButton").PerformClick());
     }
 
     [Fact]
     public void WriteIsRefusedAtTheLicenceCheck()
     {
-        Ui.Run(() =>
+        RefusedAtTheLicenceCheck<DeviceWriteForm>("writeMenuItem", window =>
         {
-            using (Link link = new Link(false))
-            using (MainWindow window = new MainWindow())
-            {
-                window.Show();
-                RadioDataHelper helper = new RadioDataHelper();
-                window.OpenChild(helper.BuildDefaultConfig(helper.GetModelList()[0]), "write.dat");
-                Ui.Answer<DeviceWriteForm>(form =>
-                {
-                    Ui.Field<Button>(form, "executeButton").PerformClick();
-                    link.Close(form);
-                });
-                Ui.Field<ToolStripMenuItem>(window, "writeMenuItem").PerformClick();
-
-                Assert.Equal(new[] { RadioDataHelper.ButtonLabels["tip_not_licensed"] }, link.Messages);
-                Assert.Empty(link.Requests);
-            }
-        });
+            window.Show();
+            RadioDataHelper helper = new RadioDataHelper();
+            window.OpenChild(helper.BuildDefaultConfig(helper.GetModelList()[0]), "write.dat");
+        }, form => Ui.Field<Button>(form, "executeButton").PerformClick());
     }
 
     [Fact]
     public void FontDownloadIsRefusedAtTheLicenceCheck()
+    {
+        RefusedAtTheLicenceCheck<UsbPasswordForm>("fontMenuItem", null, form =>
+        {
+            Ui.Field<TextBox>(form, "fileTextBox").Text = typeof(RadioLinkTests).Assembly.Location;
+            Ui.Field<Button>(form, "writeButton").PerformClick();
+        });
+    }
+
+    /// <summary>Clicks the main window's menu item and, in the window it opens, starts the job: the licence check
+    /// refuses it, and nothing reaches the radio.</summary>
+    private static void RefusedAtTheLicenceCheck<TForm>(string menuItem, Action<MainWindow> setup, Action<TForm> start) where TForm : Form
     {
         Ui.Run(() =>
         {
             using (Link link = new Link(false))
             using (MainWindow window = new MainWindow())
             {
-                Ui.Answer<UsbPasswordForm>(form =>
+                if (setup != null)
+                    setup(window);
+                Ui.Answer<TForm>(form =>
                 {
-                    Ui.Field<TextBox>(form, "fileTextBox").Text = typeof(RadioLinkTests).Assembly.Location;
-                    Ui.Field<Button>(form, "writeButton").PerformClick();
+                    start(form);
                     link.Close(form);
                 });
-                Ui.Field<ToolStripMenuItem>(window, "fontMenuItem").PerformClick();
+                Ui.Field<ToolStripMenuItem>(window, menuItem).PerformClick();
 
                 Assert.Equal(new[] { RadioDataHelper.ButtonLabels["tip_not_licensed"] }, link.Messages);
                 Assert.Empty(link.Requests);
