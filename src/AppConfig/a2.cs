@@ -377,9 +377,10 @@ internal static class TypeSignatureHelper
 			{
 				stack.Push(new TypeModifier
 				{
-					Kind = ModifierKind.ByRef
+					Kind = ModifierKind.Array,
+					Rank = 1
 				});
-				remaining = remaining.Substring(0, remaining.Length - 1);
+				remaining = remaining.Substring(0, remaining.Length - 2);
 				continue;
 			}
 			if (!remaining.EndsWith("*", StringComparison.Ordinal))
