@@ -1033,7 +1033,7 @@ public sealed class RadioDataHelper
             else
             {
                 //转义处理，转义字符长度只能是2或3，且第二位必须是数字
-                if ((charArr[i] == 'A') && char.IsDigit(charArr[i + 1]) && !char.IsDigit(charArr[i + 2]))
+                if ((charArr[i] == 'A') && (i + 1 < charArr.Length) && char.IsDigit(charArr[i + 1]) && ((i + 2 >= charArr.Length) || !char.IsDigit(charArr[i + 2])))
                 {
                     if ((int.Parse(charArr[i + 1].ToString()) == 0)
                         || (int.Parse(charArr[i + 1].ToString()) > 8))
@@ -1046,7 +1046,7 @@ public sealed class RadioDataHelper
                     i++;
                     count++;
                 }
-                else if ((charArr[i] == 'A') && char.IsDigit(charArr[i + 1]) && char.IsDigit(charArr[i + 2]))
+                else if ((charArr[i] == 'A') && (i + 2 < charArr.Length) && char.IsDigit(charArr[i + 1]) && char.IsDigit(charArr[i + 2]))
                 {
                     if ((int.Parse(charArr[i + 1].ToString()) == 0)
                         || (int.Parse(charArr[i + 1].ToString()) > 8))
