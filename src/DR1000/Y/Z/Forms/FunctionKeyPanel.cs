@@ -788,6 +788,7 @@ public sealed class FunctionKeyPanel : UserControl
     /// </summary>
     private void dataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
+        if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
         DataGridViewComboBoxCell cell = dataGridView[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
         IList<ListItem> items = cell == null ? null : cell.DataSource as IList<ListItem>;
         if (items == null || e.Value == null) return;
