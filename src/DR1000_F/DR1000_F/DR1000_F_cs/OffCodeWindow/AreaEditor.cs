@@ -17,6 +17,8 @@ public sealed partial class AreaEditor : UserControl
     private int _srcChButton = 0;
     //ドラッグ先
     private int _dstChButton = 0;
+    //ドラッグ開始判定範囲
+    private Rectangle _dragBox = Rectangle.Empty;
     private Form _parent;
 
     private Model _model;
@@ -43,6 +45,8 @@ public sealed partial class AreaEditor : UserControl
 
         //コントロール初期化処理
         InitializeComponent();
+
+        listNames.MouseMove += listNames_MouseMove;
     }
 
     /// <summary>
@@ -349,6 +353,26 @@ public sealed partial class AreaEditor : UserControl
 
         if (_srcChButton != System.Windows.Forms.ListBox.NoMatches)
         {
+            Size dragSize = SystemInformation.DragSize;
+            _dragBox = new Rectangle(new Point(e.X - dragSize.Width / 2, e.Y - dragSize.Height / 2), dragSize);
+        }
+        else
+        {
+            _dragBox = Rectangle.Empty;
+        }
+    }
+
+    private void listNames_MouseMove(object sender, MouseEventArgs e)
+    {
+        if (e.Button == MouseButtons.None)
+        {
+            _dragBox = Rectangle.Empty;
+            return;
+        }
+
+        if (_dragBox != Rectangle.Empty && !_dragBox.Contains(e.X, e.Y) && _srcChButton != System.Windows.Forms.ListBox.NoMatches)
+        {
+            _dragBox = Rectangle.Empty;
             DragDropEffects dde = ((ListBox)sender).DoDragDrop((object)((ListBox)sender).Items[_srcChButton].ToString(), DragDropEffects.All);
         }
     }
