@@ -186,6 +186,7 @@ public sealed class MainWindow : Form
     {
         if (child != null)
         {
+            child.ValidateChildren(ValidationConstraints.Visible); // the shown page writes its edits into the document when validated
             ShowWindow(new DeviceWriteForm(CallDefinitions.FrameCommand.Detail, child.Document, null));
         }
     }
