@@ -332,6 +332,7 @@ public sealed class DeviceWriteForm
             return;
         }
         bw.ReportProgress(1);
+        string password = (string)this.Invoke(new Func<string>(() => this.passwordBox.Text.Trim()));
 
         if (this.launchType == CallDefinitions.FrameCommand.Preset)
         {   // プリセット
@@ -341,7 +342,7 @@ public sealed class DeviceWriteForm
             // 端末固有情報
             IDENTITY_INFO_T id = new IDENTITY_INFO_T();
             // 本体情報＆端末固有情報取得要求
-            if (this.programmer.ReadDeviceInfo(this, bw, this.passwordBox.Text.Trim(), out devInfo, out id) == false)
+            if (this.programmer.ReadDeviceInfo(this, bw, password, out devInfo, out id) == false)
             {
                 return;
             }
@@ -368,7 +369,7 @@ public sealed class DeviceWriteForm
                     this,
                     bw,
                     this.radioConfig,
-                    this.passwordBox.Text.Trim()) == true)
+                    password) == true)
                 {
                     // 10件分のプリセットSMSを初期化する
                     for (int i = this.radioConfig.GetPresetSms().Count; i < 10; i++)
@@ -381,13 +382,13 @@ public sealed class DeviceWriteForm
                     }
 
                     // パスワードを保存する
-                    this.radioConfig.SetPassword(this.passwordBox.Text.Trim());
+                    this.radioConfig.SetPassword(password);
 
                     // データ保存トリガとして使う
                     RadioDataHelper.ActiveConfig = this.radioConfig;
 
                     // 終了する
-                    this.DialogResult = DialogResult.OK;
+                    e.Result = true;
                 }
                 else
                 {
@@ -407,14 +408,14 @@ public sealed class DeviceWriteForm
                     return;
                 }
                 // 書込み用のパスワードを設定
-                this.programmer.SetAesKey(this.passwordBox.Text.Trim());
+                this.programmer.SetAesKey(password);
 
                 // 書込み情報用の管理情報を生成
                 DMR_BASE_SET_T dmr = this.radioConfig.GetDmrBaseSettings();
                 // デバイスIDを書込み対象のものにする
                 dmr.ulDeviceId = (uint)this.targetDeviceId;
                 this.radioConfig.SetDmrBaseSettings(dmr);
-                e.Result = this.programmer.ProgramDevice(this, bw, this.radioConfig, this.passwordBox.Text.Trim());
+                e.Result = this.programmer.ProgramDevice(this, bw, this.radioConfig, password);
                 // デバイスIDを読込んだ際のものに戻しておく
                 dmr.ulDeviceId = (uint)this.initialDeviceId;
                 this.radioConfig.SetDmrBaseSettings(dmr);
@@ -438,9 +439,9 @@ public sealed class DeviceWriteForm
                     return;
                 }
                 // 書込み用のパスワードを設定
-                this.funcComm.SetAesKey(this.passwordBox.Text.Trim());
+                this.funcComm.SetAesKey(password);
                 // 書込み＆読出し開始
-                e.Result = this.funcComm.ProgramDevice(this, bw, this.deviceData, this.passwordBox.Text.Trim());
+                e.Result = this.funcComm.ProgramDevice(this, bw, this.deviceData, password);
             }
         }
     }
@@ -473,7 +474,18 @@ public sealed class DeviceWriteForm
         // プログレス値初期化
         this.progressBar.Value = 0;
 
-        if (this.launchType == CallDefinitions.FrameCommand.Detail)
+        if (e.Error != null)
+        {
+            BFDX_Common.BFDX_MessageBox.ErrorMessage(this, e.Error.Message);
+        }
+        else if (this.launchType == CallDefinitions.FrameCommand.Preset)
+        {
+            if ((bool)e.Result)
+            {
+                this.DialogResult = DialogResult.OK;
+            }
+        }
+        else if (this.launchType == CallDefinitions.FrameCommand.Detail)
         {
             if ((bool)e.Result)
             {
@@ -499,6 +511,11 @@ public sealed class DeviceWriteForm
     /// </summary>
     private void DeviceWriteForm_FormClosing(object sender, FormClosingEventArgs e)
     {
+        if (this.backgroundWorker != null && this.backgroundWorker.IsBusy)
+        {
+            e.Cancel = true;
+            return;
+        }
         if (this.programmer.IsUsbEnabled() == true
             && this.proUsb != null)
         {// 処理後結果が通信処理を行ったものの場合
