@@ -218,6 +218,10 @@ public sealed partial class DeviceConfigForm : Form
     private void cmbModel_SelectedIndexChanged(object sender, EventArgs e)
     {
         var model = (AppConfig.Model.Model)cmbModel.SelectedItem;
+        if (model == null)
+        {
+            return;
+        }
         cmbFreq.DataSource = dataHelper.GetFrequencyRanges(model.ModelCode);
     }
 
