@@ -47,6 +47,19 @@ internal static class TypeComparer
             return false;
         }
 
+        if (pA.IsGenericType && !pA.IsGenericTypeDefinition && pB.IsGenericType && !pB.IsGenericTypeDefinition)
+        {
+            if (pA.GetGenericTypeDefinition() != pB.GetGenericTypeDefinition()) return false;
+            Type[] argsA = pA.GetGenericArguments();
+            Type[] argsB = pB.GetGenericArguments();
+            if (argsA.Length != argsB.Length) return false;
+            for (int i = 0; i < argsA.Length; i++)
+            {
+                if (!AreTypesEquivalent(argsA[i], argsB[i])) return false;
+            }
+            return true;
+        }
+
         if (pA.IsGenericType && !pA.IsGenericTypeDefinition) pA = pA.GetGenericTypeDefinition();
         if (pB.IsGenericType && !pB.IsGenericTypeDefinition) pB = pB.GetGenericTypeDefinition();
 
