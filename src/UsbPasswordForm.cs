@@ -93,7 +93,7 @@ public sealed class UsbPasswordForm : Form
         {
             this.usbDevice.ResetPipe();
         }
-        this.worker.RunWorkerAsync();
+        this.worker.RunWorkerAsync(new string[] { this.fileTextBox.Text.Trim(), this.passwordBox.Text.Trim() });
     }
 
     private void CancelButton_Click(object sender, EventArgs e)
@@ -171,7 +171,8 @@ public sealed class UsbPasswordForm : Form
         this.programmer.SetAesKey(string.Empty);
         if (this.programmer.VerifyDevice(this))
         {
-            this.programmer.WriteFontLibrary(this, backgroundWorker, this.fileTextBox.Text.Trim(), this.passwordBox.Text.Trim());
+            string[] args = (string[])e.Argument;
+            this.programmer.WriteFontLibrary(this, backgroundWorker, args[0], args[1]);
         }
     }
 
@@ -196,6 +197,11 @@ public sealed class UsbPasswordForm : Form
 
     private void UsbPasswordForm_FormClosing(object sender, FormClosingEventArgs e)
     {
+        if (this.worker != null && this.worker.IsBusy)
+        {
+            e.Cancel = true;
+            return;
+        }
         if (this.programmer.IsUsbEnabled() && this.usbDevice != null)
         {
             this.usbDevice.DeviceChange -= new EventHandler(this.Usb_DeviceChange);
