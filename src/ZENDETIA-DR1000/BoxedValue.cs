@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 internal sealed class BoxedValue : TypedValueBase
 {
@@ -95,7 +96,7 @@ internal sealed class BoxedValue : TypedValueBase
 
     public override TypedValueBase Clone()
     {
-        BoxedValue ins = new BoxedValue(this.me);
+        BoxedValue ins = new BoxedValue(RuntimeHelpers.GetObjectValue(this.me));
         ins.im(this.im());
         return ins;
     }
