@@ -77,6 +77,10 @@ public sealed class ModelRangeDialog : Form
 		if (!string.IsNullOrEmpty(DM037.Properties.Settings.Default.LastModel))
 		{
 			modelComboBox.SelectedValue = DM037.Properties.Settings.Default.LastModel;
+			if (modelComboBox.SelectedIndex < 0 && modelComboBox.Items.Count > 0)
+			{
+				modelComboBox.SelectedIndex = 0;
+			}
 		}
 		Model model = (Model)modelComboBox.SelectedItem;
 		rangeComboBox.DataSource = dataHelper.GetFrequencyRanges(model.ModelCode);
@@ -119,6 +123,10 @@ public sealed class ModelRangeDialog : Form
 	private void modelComboBox_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		Model model = (Model)modelComboBox.SelectedItem;
+		if (model == null)
+		{
+			return;
+		}
 		rangeComboBox.DataSource = dataHelper.GetFrequencyRanges(model.ModelCode);
 	}
 
