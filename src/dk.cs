@@ -295,16 +295,16 @@ public sealed class QuickCallSettingsPanel : UserControl
         _property.tPttProperty.ucOnlineMsgId = (byte)int.Parse(cbx_BxPttPropertySetOnlineShootMsg.SelectedValue.ToString());
         _property.tPttProperty.ucOfflineMsgId = (byte)int.Parse(cbx_BxPttPropertySetOfflineShootMsg.SelectedValue.ToString());
 
-        _property.tQuickCall.ucSignalType[0] = (byte)int.Parse(comboBoxRx1.SelectedValue.ToString());
-        _property.tQuickCall.ucCallIndex[0] = (byte)int.Parse(comboBoxRxId1.SelectedValue.ToString());
-        _property.tQuickCall.ucSignalType[1] = (byte)int.Parse(comboBoxRx2.SelectedValue.ToString());
-        _property.tQuickCall.ucCallIndex[1] = (byte)int.Parse(comboBoxRxId2.SelectedValue.ToString());
-        _property.tQuickCall.ucSignalType[2] = (byte)int.Parse(comboBoxRx3.SelectedValue.ToString());
-        _property.tQuickCall.ucCallIndex[2] = (byte)int.Parse(comboBoxRxId3.SelectedValue.ToString());
-        _property.tQuickCall.ucSignalType[3] = (byte)int.Parse(comboBoxRx4.SelectedValue.ToString());
-        _property.tQuickCall.ucCallIndex[3] = (byte)int.Parse(comboBoxRxId4.SelectedValue.ToString());
-        _property.tQuickCall.ucSignalType[4] = (byte)int.Parse(comboBoxRx5.SelectedValue.ToString());
-        _property.tQuickCall.ucCallIndex[4] = (byte)int.Parse(comboBoxRxId5.SelectedValue.ToString());
+        _property.tQuickCall.ucSignalType[0] = (byte)int.Parse((comboBoxRx1.SelectedValue ?? _property.tQuickCall.ucSignalType[0]).ToString());
+        _property.tQuickCall.ucCallIndex[0] = (byte)int.Parse((comboBoxRxId1.SelectedValue ?? _property.tQuickCall.ucCallIndex[0]).ToString());
+        _property.tQuickCall.ucSignalType[1] = (byte)int.Parse((comboBoxRx2.SelectedValue ?? _property.tQuickCall.ucSignalType[1]).ToString());
+        _property.tQuickCall.ucCallIndex[1] = (byte)int.Parse((comboBoxRxId2.SelectedValue ?? _property.tQuickCall.ucCallIndex[1]).ToString());
+        _property.tQuickCall.ucSignalType[2] = (byte)int.Parse((comboBoxRx3.SelectedValue ?? _property.tQuickCall.ucSignalType[2]).ToString());
+        _property.tQuickCall.ucCallIndex[2] = (byte)int.Parse((comboBoxRxId3.SelectedValue ?? _property.tQuickCall.ucCallIndex[2]).ToString());
+        _property.tQuickCall.ucSignalType[3] = (byte)int.Parse((comboBoxRx4.SelectedValue ?? _property.tQuickCall.ucSignalType[3]).ToString());
+        _property.tQuickCall.ucCallIndex[3] = (byte)int.Parse((comboBoxRxId4.SelectedValue ?? _property.tQuickCall.ucCallIndex[3]).ToString());
+        _property.tQuickCall.ucSignalType[4] = (byte)int.Parse((comboBoxRx5.SelectedValue ?? _property.tQuickCall.ucSignalType[4]).ToString());
+        _property.tQuickCall.ucCallIndex[4] = (byte)int.Parse((comboBoxRxId5.SelectedValue ?? _property.tQuickCall.ucCallIndex[4]).ToString());
 
         _property.tDecodeProterty = ucUpdataInterface1.GetFlags();
 
