@@ -68,7 +68,7 @@ public sealed class FiveToneContactPage : UserControl
     /// cells from RowPostPaint as the sibling lists do, which repaints the grid without end).</summary>
     private void dgvList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
-        if (e.RowIndex < 0 || e.ColumnIndex == 0)
+        if (e.RowIndex < 0 || e.ColumnIndex <= 0)
         {
             return;
         }
