@@ -292,8 +292,8 @@ public sealed class QuickCallSettingsPanel : UserControl
 
         PttPropertySetOnlineUpData(null, null);
 
-        _property.tPttProperty.ucOnlineMsgId = (byte)int.Parse(cbx_BxPttPropertySetOnlineShootMsg.SelectedValue.ToString());
-        _property.tPttProperty.ucOfflineMsgId = (byte)int.Parse(cbx_BxPttPropertySetOfflineShootMsg.SelectedValue.ToString());
+        _property.tPttProperty.ucOnlineMsgId = (byte)int.Parse((cbx_BxPttPropertySetOnlineShootMsg.SelectedValue ?? _property.tPttProperty.ucOnlineMsgId).ToString());
+        _property.tPttProperty.ucOfflineMsgId = (byte)int.Parse((cbx_BxPttPropertySetOfflineShootMsg.SelectedValue ?? _property.tPttProperty.ucOfflineMsgId).ToString());
 
         _property.tQuickCall.ucSignalType[0] = (byte)int.Parse((comboBoxRx1.SelectedValue ?? _property.tQuickCall.ucSignalType[0]).ToString());
         _property.tQuickCall.ucCallIndex[0] = (byte)int.Parse((comboBoxRxId1.SelectedValue ?? _property.tQuickCall.ucCallIndex[0]).ToString());

@@ -166,18 +166,18 @@ public sealed class QuickCallSettingsPanel2 : UserControl
 	{
 		//通话模式发射设置
 		this.property.tPttProperty.ucOnlineMode = (byte)this.onlineModeCombo.SelectedIndex;
-		this.property.tPttProperty.ucOnlineMsgId = (byte)int.Parse(this.onlineMsgCombo.SelectedValue.ToString());
-		this.property.tPttProperty.ucOfflineMsgId = (byte)int.Parse(this.offlineMsgCombo.SelectedValue.ToString());
-		this.property.tQuickCall.ucSignalType[0] = (byte)int.Parse(this.oneTypeCombo.SelectedValue.ToString());
-		this.property.tQuickCall.ucCallIndex[0] = (byte)int.Parse(this.oneIndexCombo.SelectedValue.ToString());
-		this.property.tQuickCall.ucSignalType[1] = (byte)int.Parse(this.twoTypeCombo.SelectedValue.ToString());
-		this.property.tQuickCall.ucCallIndex[1] = (byte)int.Parse(this.twoIndexCombo.SelectedValue.ToString());
-		this.property.tQuickCall.ucSignalType[2] = (byte)int.Parse(this.threeTypeCombo.SelectedValue.ToString());
-		this.property.tQuickCall.ucCallIndex[2] = (byte)int.Parse(this.threeIndexCombo.SelectedValue.ToString());
-		this.property.tQuickCall.ucSignalType[3] = (byte)int.Parse(this.fourTypeCombo.SelectedValue.ToString());
-		this.property.tQuickCall.ucCallIndex[3] = (byte)int.Parse(this.fourIndexCombo.SelectedValue.ToString());
-		this.property.tQuickCall.ucSignalType[4] = (byte)int.Parse(this.fiveTypeCombo.SelectedValue.ToString());
-		this.property.tQuickCall.ucCallIndex[4] = (byte)int.Parse(this.fiveIndexCombo.SelectedValue.ToString());
+		this.property.tPttProperty.ucOnlineMsgId = (byte)int.Parse((this.onlineMsgCombo.SelectedValue ?? this.property.tPttProperty.ucOnlineMsgId).ToString());
+		this.property.tPttProperty.ucOfflineMsgId = (byte)int.Parse((this.offlineMsgCombo.SelectedValue ?? this.property.tPttProperty.ucOfflineMsgId).ToString());
+		this.property.tQuickCall.ucSignalType[0] = (byte)int.Parse((this.oneTypeCombo.SelectedValue ?? this.property.tQuickCall.ucSignalType[0]).ToString());
+		this.property.tQuickCall.ucCallIndex[0] = (byte)int.Parse((this.oneIndexCombo.SelectedValue ?? this.property.tQuickCall.ucCallIndex[0]).ToString());
+		this.property.tQuickCall.ucSignalType[1] = (byte)int.Parse((this.twoTypeCombo.SelectedValue ?? this.property.tQuickCall.ucSignalType[1]).ToString());
+		this.property.tQuickCall.ucCallIndex[1] = (byte)int.Parse((this.twoIndexCombo.SelectedValue ?? this.property.tQuickCall.ucCallIndex[1]).ToString());
+		this.property.tQuickCall.ucSignalType[2] = (byte)int.Parse((this.threeTypeCombo.SelectedValue ?? this.property.tQuickCall.ucSignalType[2]).ToString());
+		this.property.tQuickCall.ucCallIndex[2] = (byte)int.Parse((this.threeIndexCombo.SelectedValue ?? this.property.tQuickCall.ucCallIndex[2]).ToString());
+		this.property.tQuickCall.ucSignalType[3] = (byte)int.Parse((this.fourTypeCombo.SelectedValue ?? this.property.tQuickCall.ucSignalType[3]).ToString());
+		this.property.tQuickCall.ucCallIndex[3] = (byte)int.Parse((this.fourIndexCombo.SelectedValue ?? this.property.tQuickCall.ucCallIndex[3]).ToString());
+		this.property.tQuickCall.ucSignalType[4] = (byte)int.Parse((this.fiveTypeCombo.SelectedValue ?? this.property.tQuickCall.ucSignalType[4]).ToString());
+		this.property.tQuickCall.ucCallIndex[4] = (byte)int.Parse((this.fiveIndexCombo.SelectedValue ?? this.property.tQuickCall.ucCallIndex[4]).ToString());
         //解码模式
         this.property.tDecodeProterty = this.currentOverlapPanel.GetFlags();
 		this.dataProvider.SaveProperty(this.property, ((ConfigEditorForm)this.ParentForm).Document);
