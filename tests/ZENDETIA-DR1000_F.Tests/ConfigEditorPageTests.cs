@@ -190,6 +190,38 @@ public class ConfigEditorPageTests
         EditLands(node, control, 1, path, "0");
     }
 
+    // A stored signal type that a quick-call page's list lacks (7: Manual is 255, the other item 0) is kept when the page is left.
+    [Theory]
+    [InlineData(1506425479, "GetTwoToneProperties")]
+    [InlineData(1506429166, "GetProperties")]
+    [InlineData(1506436425, "GetSecondaryProperties")]
+    public void QuickCallPagesKeepAStoredSignalTypeTheirListsLack(int node, string records)
+    {
+        OnPage(node, (editor, page) =>
+        {
+            Ui.Call(page, "OnValidated", EventArgs.Empty);
+            Assert.Equal("7", Read(editor.Document, records + ".0.tQuickCall.ucSignalType.0"));
+        }, document =>
+        {
+            object record = ((IList)document.GetType().GetMethod(records, Type.EmptyTypes).Invoke(document, null))[0];
+            object quickCall = record.GetType().GetField("tQuickCall").GetValue(record);
+            ((byte[])quickCall.GetType().GetField("ucSignalType").GetValue(quickCall))[0] = 7;
+        });
+    }
+
+    // An escape letter that ends a decode sequence inside an open bracket is cut when the box is left.
+    [Fact]
+    public void FiveToneDecodeSequenceEndingInAnOpenEscapeIsCut()
+    {
+        OnPage(1506432792, (editor, page) =>
+        {
+            TextBox sequence = Ui.Field<TextBox>(page, "txtDecodeSequence1");
+            sequence.Text = "12(A";
+            Ui.Call(page, "Txt_Leave", sequence, EventArgs.Empty);
+            Assert.Equal("12", sequence.Text);
+        });
+    }
+
     // A new DTMF system's rate 6, first digit time 500 and star/cross time 0 are no items of the page's lists.
     [Fact]
     public void DtmfSystemPageKeepsValuesItsListsLackAndSavesAPickedSpeed()

@@ -84,4 +84,27 @@ public class MainWindowTests
             }
         });
     }
+
+    // A saved model that the model list no longer holds: New offers the first model.
+    [Fact]
+    public void NewWithASavedModelNoLongerListedOffersTheFirst()
+    {
+        string saved = DM037.Properties.Settings.Default.LastModel;
+        DM037.Properties.Settings.Default.LastModel = "NO-SUCH-MODEL";
+        try
+        {
+            Ui.Run(() =>
+            {
+                using (ModelRangeDialog dialog = new ModelRangeDialog())
+                {
+                    dialog.Show();
+                    Assert.Equal(0, Ui.Field<ComboBox>(dialog, "modelComboBox").SelectedIndex);
+                }
+            });
+        }
+        finally
+        {
+            DM037.Properties.Settings.Default.LastModel = saved;
+        }
+    }
 }

@@ -177,6 +177,31 @@ public class ToneViewTests
         });
     }
 
+    // A contact read with no name takes the name typed for it.
+    [Fact]
+    public void TwoToneContactWithNoStoredNameTakesTheTypedOne()
+    {
+        Ui.Run(() =>
+        {
+            RadioConfig doc = NewDocument();
+            TWO_TONE_CONTACT_T contact = doc.GetTwoToneContacts()[0];
+            contact.ucnName = new byte[33];
+            doc.GetTwoToneContacts()[0] = contact;
+            using (ConfigEditorForm form = Open(doc))
+            {
+                Control page = Select<Control>(form, 1506425614);
+                Ui.Answer<ContactDialog>(dialog =>
+                {
+                    TwoToneContactEditor editor = dialog.Controls.OfType<TwoToneContactEditor>().Single();
+                    Ui.Field<TextBox>(editor, "nameTextBox").Text = "Gate";
+                    Ui.Call(editor, "SaveButton_Click", editor, EventArgs.Empty);
+                });
+                Ui.Call(page, "dgvTT_CellDoubleClick", page, new DataGridViewCellEventArgs(0, 0));
+            }
+            Assert.Equal("Gate", Name(doc.GetTwoToneContacts()[0].ucnName));
+        });
+    }
+
     [Fact]
     public void DtmfDecodeGroupFlagsShowTheStoredBitsForTheSequenceDigits()
     {
