@@ -202,7 +202,7 @@ public sealed class DtmfContactManager
         if (config.GetDtmfContacts().Count > 1)
         {
             IList<DTMF_CONTACT_T> _Neworder = new SimpleComparer<DTMF_CONTACT_T>(config.GetDtmfContacts(), "dtmfName").Order();
-            config.SetAnalogAlarmSystems(_Neworder);
+            config.SetDtmfContacts(_Neworder);
         }
     }
 
@@ -214,7 +214,7 @@ public sealed class DtmfContactManager
         if (config.GetDtmfContacts().Count > 1)
         {
             IList<DTMF_CONTACT_T> _Neworder = new SimpleComparer<DTMF_CONTACT_T>(config.GetDtmfContacts(), "dtmfName").Order();
-            config.SetAnalogAlarmSystems(_Neworder);
+            config.SetDtmfContacts(_Neworder);
 
             this.ReassignSortIds(config);
         }

@@ -256,7 +256,7 @@ public sealed class ContactManager
         if (tmpClone.GetDmrContacts().Count > 1)
         {
             IList<DMR_CONTACT_T> myInfos = new ContactSorter<DMR_CONTACT_T>(tmpClone.GetDmrContacts(), StringResolver.ResolveString(1506473114)).Sort();
-            tmpClone.SetAnalogAlarmSystems(myInfos);
+            tmpClone.SetDmrContacts(myInfos);
             RenumberSortIds(tmpClone);
         }
     }
@@ -307,7 +307,7 @@ public sealed class ContactManager
         if (tmpClone.GetDmrContacts().Count > 1)
         {
             IList<DMR_CONTACT_T> myInfos = new ContactSorter<DMR_CONTACT_T>(tmpClone.GetDmrContacts(), StringResolver.ResolveString(1506468212)).Sort();
-            tmpClone.SetAnalogAlarmSystems(myInfos);
+            tmpClone.SetDmrContacts(myInfos);
             RenumberSortIds(tmpClone);
         }
     }
@@ -316,7 +316,7 @@ public sealed class ContactManager
         if (tmpClone.GetDmrContacts().Count > 1)
         {
             IList<DMR_CONTACT_T> myInfos = new ContactSorter<DMR_CONTACT_T>(tmpClone.GetDmrContacts(), StringResolver.ResolveString(1506473103)).Sort();
-            tmpClone.SetAnalogAlarmSystems(myInfos);
+            tmpClone.SetDmrContacts(myInfos);
             RenumberSortIds(tmpClone);
         }
     }

@@ -56,33 +56,33 @@ public sealed class RadioConfig
         this.SetGeneralParameters(new GENERAL_PARA_T());
         this.SetGpsSettings(new GPS_SET_T());
         this.SetAnalogAlarmSystems(new List<ANALOG_ALARM_SYS_T>());
-        this.SetAnalogAlarmSystems(new List<AREA_T>());
-        this.SetAnalogAlarmSystems(new List<CHANNEL_PARA_T>());
-        this.SetAnalogAlarmSystems(new List<DIGITAL_ALARM_SYS_T>());
-        this.SetAnalogAlarmSystems(new List<DMR_CONTACT_T>());
-        this.SetAnalogAlarmSystems(new List<DMR_RXGROUP_T>());
-        this.SetAnalogAlarmSystems(new List<DTMF_AUTO_REPLY_T>());
-        this.SetAnalogAlarmSystems(new List<DTMF_CONTACT_T>());
-        this.SetAnalogAlarmSystems(new List<DTMF_DECODE_DEFINE_T>());
-        this.SetAnalogAlarmSystems(new List<DTMF_MSG_T>());
+        this.SetAreas(new List<AREA_T>());
+        this.SetChannelParameters(new List<CHANNEL_PARA_T>());
+        this.SetDigitalAlarmSystems(new List<DIGITAL_ALARM_SYS_T>());
+        this.SetDmrContacts(new List<DMR_CONTACT_T>());
+        this.SetDmrRxGroups(new List<DMR_RXGROUP_T>());
+        this.SetDtmfAutoReplies(new List<DTMF_AUTO_REPLY_T>());
+        this.SetDtmfContacts(new List<DTMF_CONTACT_T>());
+        this.SetDtmfDecodeDefinitions(new List<DTMF_DECODE_DEFINE_T>());
+        this.SetDtmfMessages(new List<DTMF_MSG_T>());
         this.SetSecondaryProperties(new List<PROPERTY_T>());
-        this.SetAnalogAlarmSystems(new List<DTMF_SYS_T>());
-        this.SetAnalogAlarmSystems(new List<FIVE_TONE_AUTO_REPLY_T>());
-        this.SetAnalogAlarmSystems(new List<FIVE_TONE_CONTACT_T>());
-        this.SetAnalogAlarmSystems(new List<FIVE_TONE_DECODE_DEFINE_T>());
-        this.SetAnalogAlarmSystems(new List<FIVE_TONE_MSG_T>());
-        this.SetAnalogAlarmSystems(new List<FIVE_TONE_SEQUENCE_T>());
-        this.SetAnalogAlarmSystems(new List<FIVE_TONE_SYS_T>());
-        this.SetAnalogAlarmSystems(new List<PRESET_SMS_T>());
-        this.SetAnalogAlarmSystems(new List<PROPERTY_T>());
-        this.SetAnalogAlarmSystems(new List<SCAN_T>());
-        this.SetAnalogAlarmSystems(new List<TWO_TONE_CONTACT_T>());
-        this.SetAnalogAlarmSystems(new List<TWO_TONE_PROPERTY_T>());
-        this.SetAnalogAlarmSystems(new List<TWO_TONE_SYS_T>());
+        this.SetDtmfSystems(new List<DTMF_SYS_T>());
+        this.SetFiveToneAutoReplies(new List<FIVE_TONE_AUTO_REPLY_T>());
+        this.SetFiveToneContacts(new List<FIVE_TONE_CONTACT_T>());
+        this.SetFiveToneDecodeDefinitions(new List<FIVE_TONE_DECODE_DEFINE_T>());
+        this.SetFiveToneMessages(new List<FIVE_TONE_MSG_T>());
+        this.SetFiveToneSequences(new List<FIVE_TONE_SEQUENCE_T>());
+        this.SetFiveToneSystems(new List<FIVE_TONE_SYS_T>());
+        this.SetPresetSms(new List<PRESET_SMS_T>());
+        this.SetProperties(new List<PROPERTY_T>());
+        this.SetScanList(new List<SCAN_T>());
+        this.SetTwoToneContacts(new List<TWO_TONE_CONTACT_T>());
+        this.SetTwoToneProperties(new List<TWO_TONE_PROPERTY_T>());
+        this.SetTwoToneSystems(new List<TWO_TONE_SYS_T>());
         this.SetMenuSettings(new MENU_SET_T());
         this.SetProgramKey(new PROGRAM_KEY_T());
         this.SetRoamInfo(new ROAM_INFO_T());
-        this.SetAnalogAlarmSystems(new List<ROAM_T>());
+        this.SetRoams(new List<ROAM_T>());
     }
     public String GetPassword()
     {
@@ -152,7 +152,7 @@ public sealed class RadioConfig
     {
         return this.digitalAlarmSystems;
     }
-    public void SetAnalogAlarmSystems(IList<DIGITAL_ALARM_SYS_T> value)
+    public void SetDigitalAlarmSystems(IList<DIGITAL_ALARM_SYS_T> value)
     {
         this.digitalAlarmSystems = value;
     }
@@ -168,7 +168,7 @@ public sealed class RadioConfig
     {
         return this.scanList;
     }
-    public void SetAnalogAlarmSystems(IList<SCAN_T> value)
+    public void SetScanList(IList<SCAN_T> value)
     {
         this.scanList = value;
     }
@@ -184,7 +184,7 @@ public sealed class RadioConfig
     {
         return this.dmrContacts;
     }
-    public void SetAnalogAlarmSystems(IList<DMR_CONTACT_T> value)
+    public void SetDmrContacts(IList<DMR_CONTACT_T> value)
     {
         this.dmrContacts = value;
     }
@@ -192,7 +192,7 @@ public sealed class RadioConfig
     {
         return this.dmrRxGroups;
     }
-    public void SetAnalogAlarmSystems(IList<DMR_RXGROUP_T> value)
+    public void SetDmrRxGroups(IList<DMR_RXGROUP_T> value)
     {
         this.dmrRxGroups = value;
     }
@@ -200,7 +200,7 @@ public sealed class RadioConfig
     {
         return this.presetSms;
     }
-    public void SetAnalogAlarmSystems(IList<PRESET_SMS_T> value)
+    public void SetPresetSms(IList<PRESET_SMS_T> value)
     {
         this.presetSms = value;
     }
@@ -208,7 +208,7 @@ public sealed class RadioConfig
     {
         return this.twoToneSystems;
     }
-    public void SetAnalogAlarmSystems(IList<TWO_TONE_SYS_T> value)
+    public void SetTwoToneSystems(IList<TWO_TONE_SYS_T> value)
     {
         this.twoToneSystems = value;
     }
@@ -216,7 +216,7 @@ public sealed class RadioConfig
     {
         return this.twoToneContacts;
     }
-    public void SetAnalogAlarmSystems(IList<TWO_TONE_CONTACT_T> value)
+    public void SetTwoToneContacts(IList<TWO_TONE_CONTACT_T> value)
     {
         this.twoToneContacts = value;
     }
@@ -224,7 +224,7 @@ public sealed class RadioConfig
     {
         return this.twoToneProperties;
     }
-    public void SetAnalogAlarmSystems(IList<TWO_TONE_PROPERTY_T> value)
+    public void SetTwoToneProperties(IList<TWO_TONE_PROPERTY_T> value)
     {
         this.twoToneProperties = value;
     }
@@ -240,7 +240,7 @@ public sealed class RadioConfig
     {
         return this.fiveToneSequences;
     }
-    public void SetAnalogAlarmSystems(IList<FIVE_TONE_SEQUENCE_T> value)
+    public void SetFiveToneSequences(IList<FIVE_TONE_SEQUENCE_T> value)
     {
         this.fiveToneSequences = value;
     }
@@ -248,7 +248,7 @@ public sealed class RadioConfig
     {
         return this.fiveToneMessages;
     }
-    public void SetAnalogAlarmSystems(IList<FIVE_TONE_MSG_T> value)
+    public void SetFiveToneMessages(IList<FIVE_TONE_MSG_T> value)
     {
         this.fiveToneMessages = value;
     }
@@ -256,7 +256,7 @@ public sealed class RadioConfig
     {
         return this.fiveToneDecodeDefinitions;
     }
-    public void SetAnalogAlarmSystems(IList<FIVE_TONE_DECODE_DEFINE_T> value)
+    public void SetFiveToneDecodeDefinitions(IList<FIVE_TONE_DECODE_DEFINE_T> value)
     {
         this.fiveToneDecodeDefinitions = value;
     }
@@ -264,7 +264,7 @@ public sealed class RadioConfig
     {
         return this.fiveToneAutoReplies;
     }
-    public void SetAnalogAlarmSystems(IList<FIVE_TONE_AUTO_REPLY_T> value)
+    public void SetFiveToneAutoReplies(IList<FIVE_TONE_AUTO_REPLY_T> value)
     {
         this.fiveToneAutoReplies = value;
     }
@@ -272,7 +272,7 @@ public sealed class RadioConfig
     {
         return this.fiveToneSystems;
     }
-    public void SetAnalogAlarmSystems(IList<FIVE_TONE_SYS_T> value)
+    public void SetFiveToneSystems(IList<FIVE_TONE_SYS_T> value)
     {
         this.fiveToneSystems = value;
     }
@@ -280,7 +280,7 @@ public sealed class RadioConfig
     {
         return this.fiveToneContacts;
     }
-    public void SetAnalogAlarmSystems(IList<FIVE_TONE_CONTACT_T> value)
+    public void SetFiveToneContacts(IList<FIVE_TONE_CONTACT_T> value)
     {
         this.fiveToneContacts = value;
     }
@@ -288,7 +288,7 @@ public sealed class RadioConfig
     {
         return this.properties;
     }
-    public void SetAnalogAlarmSystems(IList<PROPERTY_T> value)
+    public void SetProperties(IList<PROPERTY_T> value)
     {
         this.properties = value;
     }
@@ -304,7 +304,7 @@ public sealed class RadioConfig
     {
         return this.dtmfMessages;
     }
-    public void SetAnalogAlarmSystems(IList<DTMF_MSG_T> value)
+    public void SetDtmfMessages(IList<DTMF_MSG_T> value)
     {
         this.dtmfMessages = value;
     }
@@ -312,7 +312,7 @@ public sealed class RadioConfig
     {
         return this.dtmfDecodeDefinitions;
     }
-    public void SetAnalogAlarmSystems(IList<DTMF_DECODE_DEFINE_T> value)
+    public void SetDtmfDecodeDefinitions(IList<DTMF_DECODE_DEFINE_T> value)
     {
         this.dtmfDecodeDefinitions = value;
     }
@@ -320,7 +320,7 @@ public sealed class RadioConfig
     {
         return this.dtmfAutoReplies;
     }
-    public void SetAnalogAlarmSystems(IList<DTMF_AUTO_REPLY_T> value)
+    public void SetDtmfAutoReplies(IList<DTMF_AUTO_REPLY_T> value)
     {
         this.dtmfAutoReplies = value;
     }
@@ -328,7 +328,7 @@ public sealed class RadioConfig
     {
         return this.dtmfSystems;
     }
-    public void SetAnalogAlarmSystems(IList<DTMF_SYS_T> value)
+    public void SetDtmfSystems(IList<DTMF_SYS_T> value)
     {
         this.dtmfSystems = value;
     }
@@ -336,7 +336,7 @@ public sealed class RadioConfig
     {
         return this.dtmfContacts;
     }
-    public void SetAnalogAlarmSystems(IList<DTMF_CONTACT_T> value)
+    public void SetDtmfContacts(IList<DTMF_CONTACT_T> value)
     {
         this.dtmfContacts = value;
     }
@@ -352,7 +352,7 @@ public sealed class RadioConfig
     {
         return this.areas;
     }
-    public void SetAnalogAlarmSystems(IList<AREA_T> value)
+    public void SetAreas(IList<AREA_T> value)
     {
         this.areas = value;
     }
@@ -360,7 +360,7 @@ public sealed class RadioConfig
     {
         return this.channelParameters;
     }
-    public void SetAnalogAlarmSystems(IList<CHANNEL_PARA_T> value)
+    public void SetChannelParameters(IList<CHANNEL_PARA_T> value)
     {
         this.channelParameters = value;
     }
@@ -376,7 +376,7 @@ public sealed class RadioConfig
     {
         return this.roams;
     }
-    public void SetAnalogAlarmSystems(IList<ROAM_T> value)
+    public void SetRoams(IList<ROAM_T> value)
     {
         this.roams = value;
     }

@@ -144,7 +144,7 @@ public sealed class TwoToneService
         {
             ContactSorter2<TWO_TONE_CONTACT_T> sortTable = new ContactSorter2<TWO_TONE_CONTACT_T>(program.GetTwoToneContacts(), "CommonWays");
             IList<TWO_TONE_CONTACT_T> list = sortTable.SortInPlace();
-            program.SetAnalogAlarmSystems(list);
+            program.SetTwoToneContacts(list);
         }
     }
 
@@ -154,7 +154,7 @@ public sealed class TwoToneService
         {
             ContactSorter2<TWO_TONE_CONTACT_T> sortTable = new ContactSorter2<TWO_TONE_CONTACT_T>(program.GetTwoToneContacts(), "SortIndex");
             IList<TWO_TONE_CONTACT_T> list = sortTable.SortInPlace();
-            program.SetAnalogAlarmSystems(list);
+            program.SetTwoToneContacts(list);
             RenumberSortIds(program);
         }
     }

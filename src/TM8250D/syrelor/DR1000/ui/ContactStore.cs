@@ -141,7 +141,7 @@ public sealed class ContactStore
         if (f.GetFiveToneContacts().Count > 1)
         {
             IList<FIVE_TONE_CONTACT_T> fs = new SimpleComparer<FIVE_TONE_CONTACT_T>(f.GetFiveToneContacts(), "ucSortId").Order();
-            f.SetAnalogAlarmSystems(fs);
+            f.SetFiveToneContacts(fs);
         }
     }
 
@@ -150,7 +150,7 @@ public sealed class ContactStore
         if (f.GetFiveToneContacts().Count > 1)
         {
             IList<FIVE_TONE_CONTACT_T> fs = new SimpleComparer<FIVE_TONE_CONTACT_T>(f.GetFiveToneContacts(), "ucId").Order();
-            f.SetAnalogAlarmSystems(fs);
+            f.SetFiveToneContacts(fs);
             SetNewID(f);
         }
     }
