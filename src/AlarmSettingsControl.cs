@@ -50,7 +50,7 @@ public sealed class AlarmSettingsControl : UserControl
     /// <param name="pE">参数。</param>
     private void AlarmSettingsControl_Load(object pSender, EventArgs pE)
     {
-        this.model = this.radioDataHelper.FindModel(this.radioDataHelper.DecodeAsciiName(((ConfigEditorForm)this.ParentForm).Document.dza().ucDeviceInfo));
+        this.model = this.radioDataHelper.FindModel(this.radioDataHelper.DecodeAsciiName(((ConfigEditorForm)this.ParentForm).Document.GetDeviceInfo().ucDeviceInfo));
 
         this.InitLanguageText();
         this.ShowAlarm(this.digitalAlarmSys);
@@ -230,17 +230,17 @@ public sealed class AlarmSettingsControl : UserControl
             this.digitalAlarmSys.ucId = this.channelAlarmHelper.FindFreeDigitalAlarmId(((ConfigEditorForm)this.ParentForm).Document);
 
             //// 数字告警系统列表
-            ((ConfigEditorForm)this.ParentForm).Document.dzh().Add(this.digitalAlarmSys);
+            ((ConfigEditorForm)this.ParentForm).Document.GetDigitalAlarmSystems().Add(this.digitalAlarmSys);
         }
         else
         {
             int i;
-            for (i = 0; i < ((ConfigEditorForm)this.ParentForm).Document.dzh().Count; i++)
+            for (i = 0; i < ((ConfigEditorForm)this.ParentForm).Document.GetDigitalAlarmSystems().Count; i++)
             {
-                if (this.digitalAlarmSys.ucId == ((ConfigEditorForm)this.ParentForm).Document.dzh()[i].ucId)
+                if (this.digitalAlarmSys.ucId == ((ConfigEditorForm)this.ParentForm).Document.GetDigitalAlarmSystems()[i].ucId)
                 {
                     //// 数字告警系统列表[数字告警系统ID]
-                    ((ConfigEditorForm)this.ParentForm).Document.dzh()[i] = this.digitalAlarmSys;
+                    ((ConfigEditorForm)this.ParentForm).Document.GetDigitalAlarmSystems()[i] = this.digitalAlarmSys;
                     break;
                 }
             }

@@ -131,15 +131,15 @@ public sealed class GroupEditor : UserControl
 		if (rxGroup.ucId == 255)
 		{
 			rxGroup.ucId = groupService.NextFreeGroupId(((ConfigEditorForm)base.ParentForm).Document);
-			((ConfigEditorForm)base.ParentForm).Document.dzm().Add(rxGroup);
+			((ConfigEditorForm)base.ParentForm).Document.GetDmrRxGroups().Add(rxGroup);
 		}
 		else
 		{
-			for (int i = 0; i < ((ConfigEditorForm)base.ParentForm).Document.dzm().Count; i++)
+			for (int i = 0; i < ((ConfigEditorForm)base.ParentForm).Document.GetDmrRxGroups().Count; i++)
 			{
-				if (((ConfigEditorForm)base.ParentForm).Document.dzm()[i].ucId == rxGroup.ucId)
+				if (((ConfigEditorForm)base.ParentForm).Document.GetDmrRxGroups()[i].ucId == rxGroup.ucId)
 				{
-					((ConfigEditorForm)base.ParentForm).Document.dzm()[i] = rxGroup;
+					((ConfigEditorForm)base.ParentForm).Document.GetDmrRxGroups()[i] = rxGroup;
 					break;
 				}
 			}

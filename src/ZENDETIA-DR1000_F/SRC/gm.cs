@@ -56,7 +56,7 @@ public sealed class HangTimeControl : System.Windows.Forms.UserControl {
 	/// </summary>
 	public void SaveScanInfo() {
 		_scanInfo.ucScanHangTime = (byte)_helper.Divide((int)hangTimeNumericUpDown.Value, 500);
-		((ConfigEditorForm)this.ParentForm).Document.cjm(_scanInfo);
+		((ConfigEditorForm)this.ParentForm).Document.SetScanInfo(_scanInfo);
 	}
 
 	#endregion パブリック メソッド

@@ -396,7 +396,6 @@ public sealed class RadioConfig
     {
         this.rtcData = value;
     }
-    public DEVICE_INFO_T dza() { return this.GetDeviceInfo(); }
     public DEVICE_INFO_T GetBasicInfo() { return this.GetDeviceInfo(); }
     public DEVICE_INFO_T GetRadioInfo() { return this.GetDeviceInfo(); }
     public DEVICE_INFO_T getConnectedDevice() { return this.GetDeviceInfo(); }
@@ -407,11 +406,6 @@ public sealed class RadioConfig
     public String GetProgramPassword() { return this.GetPassword(); }
     public void SetProgramPassword(String value) { this.SetPassword(value); }
     public FUNTION_KEY_T GetFunctionKeys() { return this.GetFunctionKey(); }
-    public FUNTION_KEY_T dze() { return this.GetFunctionKey(); }
     public void SetFunctionKeys(FUNTION_KEY_T value) { this.SetFunctionKey(value); }
-    public void cjm(SCAN_INFO value) { this.SetScanInfo(value); }
     public void SendRoamInfo(ROAM_INFO_T value) { this.SetRoamInfo(value); }
-    public IList<DMR_RXGROUP_T> dzm() { return this.GetDmrRxGroups(); }
-    public IList<DIGITAL_ALARM_SYS_T> dzh() { return this.GetDigitalAlarmSystems(); }
-    public IList<PRESET_SMS_T> dzn() { return this.GetPresetSms(); }
 }

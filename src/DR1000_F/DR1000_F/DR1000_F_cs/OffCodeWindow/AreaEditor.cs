@@ -56,7 +56,7 @@ public sealed partial class AreaEditor : UserControl
     /// <param name="e"></param>
     private void HotColorControl_Load(object sender, EventArgs e)
     {
-        _model = _CommDataModel.FindModel(_CommDataModel.DecodeAsciiName(((ConfigEditorForm)this.ParentForm).Document.dza().ucDeviceInfo));
+        _model = _CommDataModel.FindModel(_CommDataModel.DecodeAsciiName(((ConfigEditorForm)this.ParentForm).Document.GetDeviceInfo().ucDeviceInfo));
 
         //部品の表示文言設定
         SetVisibleInfo();

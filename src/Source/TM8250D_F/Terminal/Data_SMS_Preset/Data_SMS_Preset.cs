@@ -49,7 +49,7 @@ public sealed class PresetEditor : System.Windows.Forms.UserControl
         DgvData.AutoGenerateColumns = false;
         //EditOnEnter が空のセルで始めた編集は、メッセージとして保存しない
         DgvData.CancelEdit();
-        DgvData.DataSource = ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dzn();
+        DgvData.DataSource = ( ( ConfigEditorForm )( this.ParentForm ) ).Document.GetPresetSms();
         DgvData.CancelEdit();
         DgvData.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
     }
@@ -82,18 +82,18 @@ public sealed class PresetEditor : System.Windows.Forms.UserControl
 
                     DefaultTmpPresetStrings.ucnData = TmpSmsPresetMesgData;
                     DefaultTmpPresetStrings.ucId = ( byte )( Cnt );
-                    ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dzn()[ Cnt ] = DefaultTmpPresetStrings;
+                    ( ( ConfigEditorForm )( this.ParentForm ) ).Document.GetPresetSms()[ Cnt ] = DefaultTmpPresetStrings;
                 }
                 else
                 {
                     DefaultTmpPresetStrings.ucId = 255;
-                    ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dzn()[ Cnt ] = DefaultTmpPresetStrings;
+                    ( ( ConfigEditorForm )( this.ParentForm ) ).Document.GetPresetSms()[ Cnt ] = DefaultTmpPresetStrings;
 
-                    for ( int q = 0 ; q < ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dze().tOneTouchList.Length ; q++ )
+                    for ( int q = 0 ; q < ( ( ConfigEditorForm )( this.ParentForm ) ).Document.GetFunctionKey().tOneTouchList.Length ; q++ )
                     {
-                        if ( ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dze().tOneTouchList[ q ].ucMsgId == ( byte )( Cnt ) )
+                        if ( ( ( ConfigEditorForm )( this.ParentForm ) ).Document.GetFunctionKey().tOneTouchList[ q ].ucMsgId == ( byte )( Cnt ) )
                         {
-                            ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dze().tOneTouchList[ q ].ucMsgId = 255;
+                            ( ( ConfigEditorForm )( this.ParentForm ) ).Document.GetFunctionKey().tOneTouchList[ q ].ucMsgId = 255;
                         }
                     }
 
@@ -131,7 +131,7 @@ public sealed class PresetEditor : System.Windows.Forms.UserControl
 
     void DataSmsPreset_Load( object sender , EventArgs e )
     {
-        _DeviceInfo = _DataWork.FindModel( _DataWork.DecodeAsciiName( ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dza().ucDeviceInfo ) );
+        _DeviceInfo = _DataWork.FindModel( _DataWork.DecodeAsciiName( ( ( ConfigEditorForm )( this.ParentForm ) ).Document.GetDeviceInfo().ucDeviceInfo ) );
 
         //Preset_messageの最大バイト数
         SmsPresetStrings.MaxInputLength = 140;
@@ -172,18 +172,18 @@ public sealed class PresetEditor : System.Windows.Forms.UserControl
 
                 DefaultTmpPresetStrings.ucnData = TmpSmsPresetMesgData;
                 DefaultTmpPresetStrings.ucId = ( byte )( rowIndexValue );
-                ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dzn()[ rowIndexValue ] = DefaultTmpPresetStrings;
+                ( ( ConfigEditorForm )( this.ParentForm ) ).Document.GetPresetSms()[ rowIndexValue ] = DefaultTmpPresetStrings;
             }
             else
             {
                 DefaultTmpPresetStrings.ucId = 255;
-                ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dzn()[ rowIndexValue ] = DefaultTmpPresetStrings;
+                ( ( ConfigEditorForm )( this.ParentForm ) ).Document.GetPresetSms()[ rowIndexValue ] = DefaultTmpPresetStrings;
 
-                for ( int q = 0 ; q < ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dze().tOneTouchList.Length ; q++ )
+                for ( int q = 0 ; q < ( ( ConfigEditorForm )( this.ParentForm ) ).Document.GetFunctionKey().tOneTouchList.Length ; q++ )
                 {
-                    if ( ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dze().tOneTouchList[ q ].ucMsgId == ( byte )( rowIndexValue ) )
+                    if ( ( ( ConfigEditorForm )( this.ParentForm ) ).Document.GetFunctionKey().tOneTouchList[ q ].ucMsgId == ( byte )( rowIndexValue ) )
                     {
-                        ( ( ConfigEditorForm )( this.ParentForm ) ).Document.dze().tOneTouchList[ q ].ucMsgId = 255;
+                        ( ( ConfigEditorForm )( this.ParentForm ) ).Document.GetFunctionKey().tOneTouchList[ q ].ucMsgId = 255;
                     }
                 }
             }
