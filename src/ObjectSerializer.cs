@@ -23,10 +23,6 @@ public static class ObjectSerializer
         }
         return rawdatas;
     }
-    public static byte[] js(object anything)
-    {
-        return RawSerialize(anything);
-    }
     /// <summary>
     /// 字节数组转结构体; null when the bytes are too few
     /// </summary>

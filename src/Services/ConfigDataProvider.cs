@@ -27,7 +27,7 @@ public sealed class ConfigDataProvider
     }
 
     /// <summary>First unused property id.</summary>
-    public byte dtc(RadioConfig config)
+    public byte NextFreeId(RadioConfig config)
     {
         return RadioDataHelper.FreeId(config.GetSecondaryProperties(), 6, record => record.ucId);
     }
@@ -43,7 +43,7 @@ public sealed class ConfigDataProvider
     }
 
     /// <summary>Removes a property; DTMF analog channels that used it lose it.</summary>
-    public void iw(byte propertyId, RadioConfig config)
+    public void RemoveProperty(byte propertyId, RadioConfig config)
     {
         int index = FindIndex(propertyId, config);
         if (index >= 0)
@@ -62,7 +62,7 @@ public sealed class ConfigDataProvider
     }
 
     /// <summary>The property with this id.</summary>
-    public PROPERTY_T dtd(byte propertyId, RadioConfig config)
+    public PROPERTY_T FindProperty(byte propertyId, RadioConfig config)
     {
         int index = FindIndex(propertyId, config);
         return index >= 0 ? config.GetSecondaryProperties()[index] : default(PROPERTY_T);

@@ -4,11 +4,11 @@ using AppConfig.Model;
 public sealed class FiveToneSeqService
 {
     /// <summary>Saves a sequence over the one with its id, or adds it under a free id when its id is 255.</summary>
-    public void jr(FIVE_TONE_SEQUENCE_T sequence, RadioConfig config)
+    public void SaveSequence(FIVE_TONE_SEQUENCE_T sequence, RadioConfig config)
     {
         if (sequence.ucId == 255)
         {
-            sequence.ucId = jr(config);
+            sequence.ucId = NextFreeId(config);
             config.GetFiveToneSequences().Add(sequence);
             return;
         }
@@ -20,7 +20,7 @@ public sealed class FiveToneSeqService
     }
 
     /// <summary>Removes a sequence; the messages that used it move to the first sequence left.</summary>
-    public void jr(byte id, RadioConfig config)
+    public void RemoveSequence(byte id, RadioConfig config)
     {
         int index = FindIndex(id, config);
         if (index >= 0)
@@ -48,12 +48,12 @@ public sealed class FiveToneSeqService
     }
 
     /// <summary>First unused sequence id.</summary>
-    public byte jr(RadioConfig config)
+    public byte NextFreeId(RadioConfig config)
     {
         return RadioDataHelper.FreeId(config.GetFiveToneSequences(), 32, record => record.ucId);
     }
 
-    public FIVE_TONE_SEQUENCE_T dtf(byte id, RadioConfig config)
+    public FIVE_TONE_SEQUENCE_T FindSequence(byte id, RadioConfig config)
     {
         int index = FindIndex(id, config);
         return index >= 0 ? config.GetFiveToneSequences()[index] : default(FIVE_TONE_SEQUENCE_T);

@@ -49,7 +49,7 @@ public sealed class ToneSettingsRepository
     }
 
     /// <summary>Removes a system; the 2-tone contacts that used it are left with none (255).</summary>
-    public void cba(byte id, RadioConfig config)
+    public void RemoveSystem(byte id, RadioConfig config)
     {
         int index = FindIndex(id, config);
         if (index >= 0)
@@ -68,12 +68,12 @@ public sealed class ToneSettingsRepository
     }
 
     /// <summary>First unused system id.</summary>
-    public byte cba(RadioConfig config)
+    public byte NextFreeId(RadioConfig config)
     {
         return RadioDataHelper.FreeId(config.GetTwoToneSystems(), 4, record => record.ucId);
     }
 
-    public TWO_TONE_SYS_T dyc(byte id, RadioConfig config)
+    public TWO_TONE_SYS_T FindSystem(byte id, RadioConfig config)
     {
         int index = FindIndex(id, config);
         return index >= 0 ? config.GetTwoToneSystems()[index] : default(TWO_TONE_SYS_T);

@@ -53,12 +53,12 @@ public sealed class ChannelEditor : UserControl
         //// 信令 0:两音 1:五音 2:DTMF, as tAnalog.ucSignalType of a channel
         signalBox.Items.AddRange(new object[] { RadioDataHelper.ButtonLabels["node_2tone"], RadioDataHelper.ButtonLabels["node_5tone"], RadioDataHelper.ButtonLabels["node_dtmf"] });
 
-        ctl();
-        ctk(analogAlarmSys);
+        LoadChannels();
+        ShowAlarmSystem(analogAlarmSys);
     }
 
     /// <summary>Fills the channel list: the current channel and the analog channels of the zones.</summary>
-    public void ctl()
+    public void LoadChannels()
     {
         channelBox.DataSource = radioDataHelper.BuildChannelList(Document, false);
         radioDataHelper.FitDropDownWidth(channelBox);
@@ -76,7 +76,7 @@ public sealed class ChannelEditor : UserControl
     }
 
     /// <summary>Takes the alarm system and shows it.</summary>
-    public void ctk(ANALOG_ALARM_SYS_T analogAlarmSys)
+    public void ShowAlarmSystem(ANALOG_ALARM_SYS_T analogAlarmSys)
     {
         this.analogAlarmSys = analogAlarmSys;
         nameBox.Text = radioDataHelper.DecodeUnicodeName(analogAlarmSys.ucnName);

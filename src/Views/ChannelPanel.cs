@@ -84,7 +84,7 @@ public class ChannelPanel : UserControl
     /// Takes the channel, fills the lists that come from the document (scan and roam lists, alarm systems,
     /// RX groups, contacts) and shows the parts of the channel's type.
     /// </summary>
-    protected void RefreshLists(CHANNEL_PARA_T channel)
+    public void RefreshLists(CHANNEL_PARA_T channel)
     {
         this.channel = channel;
         bool analog = channel.ucChannelType != 0;
@@ -105,7 +105,7 @@ public class ChannelPanel : UserControl
     }
 
     /// <summary>Takes the channel that the document's tree hands the page and, when showValues is set, shows its values.</summary>
-    protected void ShowChannel(CHANNEL_PARA_T channel, bool showValues)
+    public void ShowChannel(CHANNEL_PARA_T channel, bool showValues)
     {
         this.channel = channel;
         showsChannel = true;

@@ -6,16 +6,4 @@ public sealed class ScanListPanel : ChannelPanel
     public ScanListPanel(CHANNEL_PARA_T channel) : base(channel)
     {
     }
-
-    /// <summary>Takes the channel and refills the page's lists from the document.</summary>
-    public void bpk(CHANNEL_PARA_T channel)
-    {
-        RefreshLists(channel);
-    }
-
-    /// <summary>Takes the channel; with showValues, shows its values.</summary>
-    public void bpk(CHANNEL_PARA_T channel, bool showValues)
-    {
-        ShowChannel(channel, showValues);
-    }
 }

@@ -73,11 +73,11 @@ namespace AppConfig.Model
             this.level = level;
             this.code = code;
         }
-        public double dqo()
+        public double GetLevel()
         {
             return this.level;
         }
-        public ushort edl()
+        public ushort GetCode()
         {
             return this.code;
         }

@@ -22,7 +22,7 @@ public sealed class ContactDialog : Form
         this.AutoScaleMode = AutoScaleMode.Font;
         this.ClientSize = new Size(443, 424);
         this.FormBorderStyle = FormBorderStyle.FixedDialog;
-        this.Icon = AppIcons.dye();
+        this.Icon = AppIcons.WindowIcon();
         this.MaximizeBox = false;
         this.MinimizeBox = false;
         this.Name = "ContactDialog";

@@ -117,7 +117,7 @@ public sealed class ConfigEditorForm : Form
 
     private void ConfigEditorForm_Load(object sender, EventArgs e)
     {
-        Icon = AppIcons.dye();
+        Icon = AppIcons.WindowIcon();
         CreateChannelPanels();
         MarkSaved();
     }
@@ -438,7 +438,7 @@ public sealed class ConfigEditorForm : Form
             else if (name == StringResolver.ResolveString(1506435575))
                 dtmfMessageHelper.DeleteMessage(id, Document);
             else if (name == StringResolver.ResolveString(1506436425))
-                configDataProvider.iw(id, Document);
+                configDataProvider.RemoveProperty(id, Document);
             else if (name == StringResolver.ResolveString(1506433201))
                 dtmfSystemHelper.RemoveSystem(id, Document);
             else if (name == StringResolver.ResolveString(1506431017))
@@ -450,13 +450,13 @@ public sealed class ConfigEditorForm : Form
             else if (name == StringResolver.ResolveString(1506429166))
                 propertyManager.RemoveProperty(id, Document);
             else if (name == StringResolver.ResolveString(1506429004))
-                fiveToneSeqService.jr(id, Document);
+                fiveToneSeqService.RemoveSequence(id, Document);
             else if (name == StringResolver.ResolveString(1506427704))
                 fiveToneSystemHelper.RemoveSystem(id, Document);
             else if (name == StringResolver.ResolveString(1506425479))
                 twoToneManager.RemoveProperty(id, Document);
             else if (name == StringResolver.ResolveString(1506426249))
-                toneSettingsRepository.cba(id, Document);
+                toneSettingsRepository.RemoveSystem(id, Document);
             else if (name == StringResolver.ResolveString(1506419480))
                 channelAlarmHelper.RemoveAnalogAlarm(id, Document);
             else if (name == StringResolver.ResolveString(1506420352))
@@ -504,7 +504,7 @@ public sealed class ConfigEditorForm : Form
             }
             else if (name == StringResolver.ResolveString(1506411613))
             {
-                PROPERTY_T property = channelBuilder.BuildPropertyWithPtt(configDataProvider.dtc(Document), Document);
+                PROPERTY_T property = channelBuilder.BuildPropertyWithPtt(configDataProvider.NextFreeId(Document), Document);
                 newNode = AddItemNode(selected, GetNumberedText(1506435246, property.ucId), property.ucId, StringResolver.ResolveString(1506436425), -1);
                 Document.GetSecondaryProperties().Add(property);
             }
@@ -540,7 +540,7 @@ public sealed class ConfigEditorForm : Form
             }
             else if (name == StringResolver.ResolveString(1506411696))
             {
-                FIVE_TONE_SEQUENCE_T sequence = channelBuilder.BuildFiveToneSequence(fiveToneSeqService.jr(Document));
+                FIVE_TONE_SEQUENCE_T sequence = channelBuilder.BuildFiveToneSequence(fiveToneSeqService.NextFreeId(Document));
                 newNode = AddItemNode(selected, GetNumberedText(1506429141, sequence.ucId), sequence.ucId, StringResolver.ResolveString(1506429004), 0);
                 Document.GetFiveToneSequences().Add(sequence);
             }
@@ -558,7 +558,7 @@ public sealed class ConfigEditorForm : Form
             }
             else if (name == StringResolver.ResolveString(1506411794))
             {
-                TWO_TONE_SYS_T system = channelBuilder.BuildTwoToneSystem(toneSettingsRepository.cba(Document), Document);
+                TWO_TONE_SYS_T system = channelBuilder.BuildTwoToneSystem(toneSettingsRepository.NextFreeId(Document), Document);
                 newNode = AddItemNode(selected, dataHelper.DecodeUnicodeName(system.tTwoToneBaseSet.ucnName), system.ucId, StringResolver.ResolveString(1506426249), -1);
                 Document.GetTwoToneSystems().Add(system);
             }
@@ -988,7 +988,7 @@ public sealed class ConfigEditorForm : Form
         }
         else if (name == StringResolver.ResolveString(1506436425))
         {
-            PROPERTY_T property = configDataProvider.dtd(GetNodeId(e.Node), Document);
+            PROPERTY_T property = configDataProvider.FindProperty(GetNodeId(e.Node), Document);
             if (panel == null)
             {
                 AddPanel(new QuickCallSettingsPanel2(property), e.Node);
@@ -1063,7 +1063,7 @@ public sealed class ConfigEditorForm : Form
         }
         else if (name == StringResolver.ResolveString(1506429004))
         {
-            FIVE_TONE_SEQUENCE_T sequence = fiveToneSeqService.dtf(GetNodeId(e.Node), Document);
+            FIVE_TONE_SEQUENCE_T sequence = fiveToneSeqService.FindSequence(GetNodeId(e.Node), Document);
             if (panel == null)
                 AddPanel(new ToneSequenceEditor(this, sequence), e.Node);
             else
@@ -1092,7 +1092,7 @@ public sealed class ConfigEditorForm : Form
         }
         else if (name == StringResolver.ResolveString(1506426249))
         {
-            TWO_TONE_SYS_T system = toneSettingsRepository.dyc(GetNodeId(e.Node), Document);
+            TWO_TONE_SYS_T system = toneSettingsRepository.FindSystem(GetNodeId(e.Node), Document);
             if (panel == null)
                 AddPanel(new TwoToneSettingsControl(system), e.Node);
             else
@@ -1107,8 +1107,8 @@ public sealed class ConfigEditorForm : Form
             }
             else
             {
-                ((ChannelEditor)panel).ctl();
-                ((ChannelEditor)panel).ctk(alarm);
+                ((ChannelEditor)panel).LoadChannels();
+                ((ChannelEditor)panel).ShowAlarmSystem(alarm);
             }
         }
         else if (name == StringResolver.ResolveString(1506420352))
@@ -1148,8 +1148,8 @@ public sealed class ConfigEditorForm : Form
             }
             else
             {
-                ((DeviceInfoPanel)panel).bci(channel);
-                ((DeviceInfoPanel)panel).bci(channel, true);
+                ((DeviceInfoPanel)panel).RefreshLists(channel);
+                ((DeviceInfoPanel)panel).ShowChannel(channel, true);
             }
         }
         else if (name == StringResolver.ResolveString(1506418991))
@@ -1163,8 +1163,8 @@ public sealed class ConfigEditorForm : Form
             }
             else
             {
-                ((RxGroupPanel)panel).cfz(channel);
-                ((RxGroupPanel)panel).cfz(channel, true);
+                ((RxGroupPanel)panel).RefreshLists(channel);
+                ((RxGroupPanel)panel).ShowChannel(channel, true);
             }
         }
         else if (name == StringResolver.ResolveString(1506417359))
@@ -1178,8 +1178,8 @@ public sealed class ConfigEditorForm : Form
             }
             else
             {
-                ((ContactPanel)panel).aki(channel);
-                ((ContactPanel)panel).aki(channel, true);
+                ((ContactPanel)panel).RefreshLists(channel);
+                ((ContactPanel)panel).ShowChannel(channel, true);
             }
         }
         else if (name == StringResolver.ResolveString(1506418928))
@@ -1193,8 +1193,8 @@ public sealed class ConfigEditorForm : Form
             }
             else
             {
-                ((ScanListPanel)panel).bpk(channel);
-                ((ScanListPanel)panel).bpk(channel, true);
+                ((ScanListPanel)panel).RefreshLists(channel);
+                ((ScanListPanel)panel).ShowChannel(channel, true);
             }
         }
         else if (name == StringResolver.ResolveString(1506410851))

@@ -76,7 +76,7 @@ public sealed class ToneSequenceEditor : UserControl
         int groupCount = 0;
         string sequence = this.m_helper.ConvertAbbreviations(this.m_helper.TruncateWithGroups(this.m_nChIdTextBox.Text.Trim(), 8, ref groupCount));
         this.m_sequence.ucnSequence = this.m_helper.EncodeAsciiName(sequence, 8);
-        this.m_sequenceService.jr(this.m_sequence, ((ConfigEditorForm)this.ParentForm).Document);
+        this.m_sequenceService.SaveSequence(this.m_sequence, ((ConfigEditorForm)this.ParentForm).Document);
     }
 
     private void m_nChIdTextBox_KeyPress(object sender, KeyPressEventArgs e)

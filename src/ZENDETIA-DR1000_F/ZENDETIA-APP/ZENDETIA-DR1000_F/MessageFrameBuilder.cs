@@ -110,21 +110,21 @@ public sealed class MessageFrameBuilder
         {
             case CallDefinitions.CommandCode.DPC_ZONE_1:
                 hasMore = false;
-                data = ObjectSerializer.js((object)config.GetDeviceInfo()); break;
+                data = ObjectSerializer.RawSerialize(config.GetDeviceInfo()); break;
             case CallDefinitions.CommandCode.DPC_ZONE_2:
                 hasMore = false;
-                data = ObjectSerializer.js((object)config.GetIdentityInfo()); break;
+                data = ObjectSerializer.RawSerialize(config.GetIdentityInfo()); break;
             case CallDefinitions.CommandCode.DPC_ZONE_3:
                 hasMore = false;
-                data = ObjectSerializer.js((object)config.GetProgramKey()); break;
+                data = ObjectSerializer.RawSerialize(config.GetProgramKey()); break;
             case CallDefinitions.CommandCode.DPC_CONTACT:
                 data = this.encoder.EncodeGeneralPara(config.GetGeneralParameters());
                 hasMore = false; break;
             case CallDefinitions.CommandCode.DPC_SYSTEM_PARA:
-                data = ObjectSerializer.js((object)config.GetMenuSettings());
+                data = ObjectSerializer.RawSerialize(config.GetMenuSettings());
                 hasMore = false; break;
             case CallDefinitions.CommandCode.DPC_GENERAL_PARA:
-                data = ObjectSerializer.js((object)config.GetFunctionKey());
+                data = ObjectSerializer.RawSerialize(config.GetFunctionKey());
                 hasMore = false; break;
             case CallDefinitions.CommandCode.DPC_ID_ENABLE:
                 if (config.GetAreas().Count > 0)
@@ -147,7 +147,7 @@ public sealed class MessageFrameBuilder
                 else hasMore = false;
                 break;
             case CallDefinitions.CommandCode.DPC_NUISANCE_DEL_P:
-                data = ObjectSerializer.js((object)config.GetGpsSettings());
+                data = ObjectSerializer.RawSerialize(config.GetGpsSettings());
                 hasMore = false; break;
             case CallDefinitions.CommandCode.DPC_FRONTPAGE_BUTTON:
                 if (config.GetScanList().Count > 0)
@@ -177,12 +177,12 @@ public sealed class MessageFrameBuilder
                 else hasMore = false;
                 break;
             case CallDefinitions.CommandCode.DPC_ALARM_PARA:
-                data = ObjectSerializer.js((object)config.GetDmrBaseSettings());
+                data = ObjectSerializer.RawSerialize(config.GetDmrBaseSettings());
                 hasMore = false; break;
             case CallDefinitions.CommandCode.DPC_AREA:
                 if (config.GetDmrContacts().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetDmrContacts()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetDmrContacts()[index]);
                     if (index == config.GetDmrContacts().Count - 1)
                         hasMore = false;
                 }
@@ -191,7 +191,7 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_LOCALE_AREA:
                 if (config.GetDmrRxGroups().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetDmrRxGroups()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetDmrRxGroups()[index]);
                     if (index == config.GetDmrRxGroups().Count - 1)
                         hasMore = false;
                 }
@@ -210,7 +210,7 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_SCAN_ENABLE:
                 if (config.GetTwoToneSystems().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetTwoToneSystems()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetTwoToneSystems()[index]);
                     if (index == config.GetTwoToneSystems().Count - 1)
                         hasMore = false;
                 }
@@ -219,7 +219,7 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_SCAN_GROUP:
                 if (config.GetTwoToneContacts().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetTwoToneContacts()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetTwoToneContacts()[index]);
                     if (index == config.GetTwoToneContacts().Count - 1)
                         hasMore = false;
                 }
@@ -228,19 +228,19 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_CHAN_ENABLE:
                 if (config.GetTwoToneProperties().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetTwoToneProperties()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetTwoToneProperties()[index]);
                     if (index == config.GetTwoToneProperties().Count - 1)
                         hasMore = false;
                 }
                 else hasMore = false;
                 break;
             case CallDefinitions.CommandCode.DPC_Allow_IP_INTRATE:
-                data = ObjectSerializer.js((object)config.GetFiveToneSignalConfig());
+                data = ObjectSerializer.RawSerialize(config.GetFiveToneSignalConfig());
                 hasMore = false; break;
             case CallDefinitions.CommandCode.DPC_Allow_AGENT_SIGN:
                 if (config.GetFiveToneSequences().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetFiveToneSequences()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetFiveToneSequences()[index]);
                     if (index == config.GetFiveToneSequences().Count - 1)
                         hasMore = false;
                 }
@@ -249,7 +249,7 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_Allow_AGENT_SIGN_PRIV:
                 if (config.GetFiveToneMessages().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetFiveToneMessages()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetFiveToneMessages()[index]);
                     if (index == config.GetFiveToneMessages().Count - 1)
                         hasMore = false;
                 }
@@ -258,7 +258,7 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_Durations_AGENT_SIGN:
                 if (config.GetFiveToneDecodeDefinitions().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetFiveToneDecodeDefinitions()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetFiveToneDecodeDefinitions()[index]);
                     if (index == config.GetFiveToneDecodeDefinitions().Count - 1)
                         hasMore = false;
                 }
@@ -267,7 +267,7 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_RANDOM_DORMANCY:
                 if (config.GetFiveToneAutoReplies().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetFiveToneAutoReplies()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetFiveToneAutoReplies()[index]);
                     if (index == config.GetFiveToneAutoReplies().Count - 1)
                         hasMore = false;
                 }
@@ -276,7 +276,7 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_MATCH_TYPE:
                 if (config.GetFiveToneSystems().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetFiveToneSystems()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetFiveToneSystems()[index]);
                     if (index == config.GetFiveToneSystems().Count - 1)
                         hasMore = false;
                 }
@@ -285,7 +285,7 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_SKIP_PARA:
                 if (config.GetFiveToneContacts().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetFiveToneContacts()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetFiveToneContacts()[index]);
                     if (index == config.GetFiveToneContacts().Count - 1)
                         hasMore = false;
                 }
@@ -294,19 +294,19 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_GROUP_AGENT_FIELD:
                 if (config.GetProperties().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetProperties()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetProperties()[index]);
                     if (index == config.GetProperties().Count - 1)
                         hasMore = false;
                 }
                 else hasMore = false;
                 break;
             case CallDefinitions.CommandCode.DPC_GPS_PARA:
-                data = ObjectSerializer.js((object)config.GetDtmfSignalConfig());
+                data = ObjectSerializer.RawSerialize(config.GetDtmfSignalConfig());
                 hasMore = false; break;
             case CallDefinitions.CommandCode.DPC_REMOTE_FUNC_ENABLE:
                 if (config.GetDtmfMessages().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetDtmfMessages()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetDtmfMessages()[index]);
                     if (index == config.GetDtmfMessages().Count - 1)
                         hasMore = false;
                 }
@@ -315,7 +315,7 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_ANI_ENABLE:
                 if (config.GetDtmfDecodeDefinitions().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetDtmfDecodeDefinitions()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetDtmfDecodeDefinitions()[index]);
                     if (index == config.GetDtmfDecodeDefinitions().Count - 1)
                         hasMore = false;
                 }
@@ -324,7 +324,7 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_TRUNK_PARA:
                 if (config.GetDtmfAutoReplies().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetDtmfAutoReplies()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetDtmfAutoReplies()[index]);
                     if (index == config.GetDtmfAutoReplies().Count - 1)
                         hasMore = false;
                 }
@@ -333,7 +333,7 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_IP_SMS_PARA:
                 if (config.GetDtmfSystems().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetDtmfSystems()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetDtmfSystems()[index]);
                     if (index == config.GetDtmfSystems().Count - 1)
                         hasMore = false;
                 }
@@ -342,7 +342,7 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_TRUNK_RULES:
                 if (config.GetDtmfContacts().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetDtmfContacts()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetDtmfContacts()[index]);
                     if (index == config.GetDtmfContacts().Count - 1)
                         hasMore = false;
                 }
@@ -351,14 +351,14 @@ public sealed class MessageFrameBuilder
             case CallDefinitions.CommandCode.DPC_PRESET_SMS:
                 if (config.GetSecondaryProperties().Count > 0)
                 {
-                    data = ObjectSerializer.js((object)config.GetSecondaryProperties()[index]);
+                    data = ObjectSerializer.RawSerialize(config.GetSecondaryProperties()[index]);
                     if (index == config.GetSecondaryProperties().Count - 1)
                         hasMore = false;
                 }
                 else hasMore = false;
                 break;
             case CallDefinitions.CommandCode.DPC_HUNG_PARA:
-                data = ObjectSerializer.js((object)config.GetRoamInfo());
+                data = ObjectSerializer.RawSerialize(config.GetRoamInfo());
                 hasMore = false; break;
             case CallDefinitions.CommandCode.DPC_ID_WHITELIST:
                 if (config.GetRoams().Count > 0)
@@ -370,10 +370,10 @@ public sealed class MessageFrameBuilder
                 else hasMore = false;
                 break;
             case CallDefinitions.CommandCode.DPC_PTT_ASR_EVENT:
-                data = ObjectSerializer.js((object)config.GetScanInfo());
+                data = ObjectSerializer.RawSerialize(config.GetScanInfo());
                 hasMore = false; break;
             case CallDefinitions.CommandCode.DPC_MOD_ANLYS_EVT:
-                data = ObjectSerializer.js((object)config.GetRtcData());
+                data = ObjectSerializer.RawSerialize(config.GetRtcData());
                 hasMore = false; break;
             case CallDefinitions.CommandCode.DPC_FINISH:
                 break;

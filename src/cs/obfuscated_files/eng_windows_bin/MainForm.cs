@@ -221,15 +221,15 @@ public sealed class MainForm : System.Windows.Forms.Form
 					double value=0;
 					for (int index = 0; index < count; index++)
 					{
-						if (tones[index].dqo() == 255.0)
+						if (tones[index].GetLevel() == 255.0)
 						{
 							value = RadioDataHelper.SupportedRange.Maximum;
 						}
 						else
 						{
-							value = tones[index].dqo();
+							value = tones[index].GetLevel();
 						}
-						this.AddLevelControl(page, value, maximum, minimum, (int)tones[index].edl(), scale, kind, index);
+						this.AddLevelControl(page, value, maximum, minimum, (int)tones[index].GetCode(), scale, kind, index);
 					}
 				}
 			}
