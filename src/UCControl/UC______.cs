@@ -20,7 +20,7 @@ public sealed class ContactListControl2 : UserControl
     private DataGridViewTextBoxColumn colFirstTone;
     private DataGridViewTextBoxColumn colSecondTone;
     private ComboBox cmbType;
-    private ChannelConfigBuilder b_tt = new ChannelConfigBuilder();   //模型操作类
+    private ChannelConfigBuilder channelBuilder = new ChannelConfigBuilder();   //模型操作类
     private RadioDataHelper b_para = new RadioDataHelper();           //模型操作类  
     private TwoToneService b_tts = new TwoToneService();              //模型操作类
     //构造函数
@@ -58,7 +58,7 @@ public sealed class ContactListControl2 : UserControl
     {
         ContactDialog Popupform = new ContactDialog();
         //tt表示新生成的联系人模型
-        TWO_TONE_CONTACT_T tt = b_tt.BuildTwoToneContact((Byte)255, ((ConfigEditorForm)this.ParentForm).Document);
+        TWO_TONE_CONTACT_T tt = channelBuilder.BuildTwoToneContact((Byte)255, ((ConfigEditorForm)this.ParentForm).Document);
         TwoToneContactEditor UC = new TwoToneContactEditor(this.fatherForm, tt, ((ConfigEditorForm)this.ParentForm).Document);
         UC.Dock = DockStyle.Fill;
         Popupform.Controls.Add(UC);
@@ -183,7 +183,7 @@ public sealed class ContactListControl2 : UserControl
             if (((ConfigEditorForm)this.ParentForm).Document.GetTwoToneContacts().Count == 0)
             {
                 ((ConfigEditorForm)this.ParentForm).Document.GetTwoToneContacts()
-                                                .Add(b_tt.BuildTwoToneContact((byte)0, 
+                                                .Add(channelBuilder.BuildTwoToneContact((byte)0, 
                                                 ((ConfigEditorForm)this.ParentForm).Document));
             }
             //重新编号

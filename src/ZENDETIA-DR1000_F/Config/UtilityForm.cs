@@ -9,9 +9,9 @@ using BFDX_SnNumber;
 
 public sealed class LevelAdjustControl : UserControl {
    private bool bActChange = false;
-   private ChannelValueHolder cx;
+   private ChannelValueHolder valueHolder;
    private DeviceProgrammer programmer;
-   private Form fp;
+   private Form fatherForm;
    private MessageFrameBuilder frameBuilder = new MessageFrameBuilder();
    private CallDefinitions.ParameterKind kind = CallDefinitions.ParameterKind.None;
    private IContainer components;
@@ -22,7 +22,7 @@ public sealed class LevelAdjustControl : UserControl {
    private GroupBox groupBoxCenter;
 
    public LevelAdjustControl(Form father) {
-      fp = father;
+      fatherForm = father;
       InitializeComponent();
    }
    public LevelAdjustControl(
@@ -72,12 +72,12 @@ public sealed class LevelAdjustControl : UserControl {
       if(value1 > max1) value1 = max1;
       if(value1 < min1) value1 = min1;
 
-      cx = new ChannelValueHolder(min1,max1);
-      cx.AddValueChanged(new ValueChangeHandler(trackBar_Change));
-      cx.AddValueCommitted(new ValueChangeHandler(numUpDown_Change));
-      cx.AddValueChanging(new ValueChangeHandler(setTextParam));
-      cx.GetSlots()[0].SetStoredValue((int)(fV * 1000000));
-      cx.SetValueSilently(value1,0);
+      valueHolder = new ChannelValueHolder(min1,max1);
+      valueHolder.AddValueChanged(new ValueChangeHandler(trackBar_Change));
+      valueHolder.AddValueCommitted(new ValueChangeHandler(numUpDown_Change));
+      valueHolder.AddValueChanging(new ValueChangeHandler(setTextParam));
+      valueHolder.GetSlots()[0].SetStoredValue((int)(fV * 1000000));
+      valueHolder.SetValueSilently(value1,0);
    }
 
    private bool isActChange() {
@@ -120,12 +120,12 @@ public sealed class LevelAdjustControl : UserControl {
       if(isActChange()) return true;
 
       if(args.GetSelection() != ChannelValueHolder.NoSelection()) {
-         byte[] frame = frameBuilder.EncodeNamedValueWithIndex(kind,Math.Round(cx.GetSlots()[0].GetStoredValue() / 1000000.0,2),args.GetPosition());
+         byte[] frame = frameBuilder.EncodeNamedValueWithIndex(kind,Math.Round(valueHolder.GetSlots()[0].GetStoredValue() / 1000000.0,2),args.GetPosition());
          programmer.ReceivedData = null;
          programmer.SendFrame(frame);
          programmer.ReceiveFrame();
          if(programmer.ReceivedData == null || Encoding.UTF8.GetString(programmer.ReceivedData).IndexOf(StringResolver.ResolveString(1506431235)) >= 0) {
-            BFDX_MessageBox.ErrorMessage(fp,RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506431245)]);
+            BFDX_MessageBox.ErrorMessage(fatherForm,RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506431245)]);
             return false;
          }
          return true;
@@ -145,14 +145,14 @@ public sealed class LevelAdjustControl : UserControl {
       NumericUpDown numUD = sender as NumericUpDown;
       if(numUD != null)
          if(this.ActiveControl != null && this.ActiveControl == (Control)numUD)
-            cx.SetValue((int)numUD.Value,0);
+            valueHolder.SetValue((int)numUD.Value,0);
    }
    private void trackBar_ValueChanged(object sender,EventArgs e) {
       if(!isActChange()) {
          TrackBar tb = sender as TrackBar;
          if(tb != null)
             if(this.ActiveControl != null && this.ActiveControl == (Control)tb)
-               cx.SetValue(tb.Value,0);
+               valueHolder.SetValue(tb.Value,0);
       }
    }
    private void fastButton_Click(object sender,EventArgs e) {
@@ -164,13 +164,13 @@ public sealed class LevelAdjustControl : UserControl {
                || ((kind == CallDefinitions.ParameterKind.PowerCalibration || kind == CallDefinitions.ParameterKind.BalanceCalibration)
                   && button1.Text == StringResolver.ResolveString(1506431256))) {
                resetOtherControls();
-               frame = frameBuilder.EncodeNamedValue(kind,Math.Round(cx.GetSlots()[0].GetStoredValue() / 1000000.0,2));
+               frame = frameBuilder.EncodeNamedValue(kind,Math.Round(valueHolder.GetSlots()[0].GetStoredValue() / 1000000.0,2));
                programmer.ReceivedData = null;
                programmer.SendFrame(frame);
                programmer.ReceiveFrame();
                string reply = Encoding.UTF8.GetString(programmer.ReceivedData);
                if(reply.IndexOf(StringResolver.ResolveString(1506431235)) >= 0) {
-                  BFDX_MessageBox.ErrorMessage(fp,StringResolver.ResolveString(1506431235));
+                  BFDX_MessageBox.ErrorMessage(fatherForm,StringResolver.ResolveString(1506431235));
                   return;
                }
                button1.Text = RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506431331)];
@@ -182,7 +182,7 @@ public sealed class LevelAdjustControl : UserControl {
                programmer.ReceiveFrame();
                string reply = Encoding.UTF8.GetString(programmer.ReceivedData);
                if(reply.IndexOf(StringResolver.ResolveString(1506431235)) >= 0) {
-                  BFDX_MessageBox.ErrorMessage(fp,RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506431342)]);
+                  BFDX_MessageBox.ErrorMessage(fatherForm,RadioDataHelper.ButtonLabels[StringResolver.ResolveString(1506431342)]);
                   return;
                }
                if(kind == CallDefinitions.ParameterKind.PowerCalibration || kind == CallDefinitions.ParameterKind.BalanceCalibration)
