@@ -3,7 +3,7 @@ using BFDX.Windows.Forms;
 
 // The designer half of TimeZoneSettingsControl, missing from the first commit. Written only so that the class,
 // and ConfigEditorForm with it, compiles: no tree node opens this page (ConfigEditorForm shows it for node
-// tree_time_zone, which BuildTree never creates), and gk.cs binds no data, so its controls stay unlabelled.
+// tree_time_zone, which BuildTree never creates), and TimeZoneSettingsControl.cs binds no data, so its controls stay unlabelled.
 public sealed partial class TimeZoneSettingsControl
 {
     protected override void Dispose(bool disposing)
