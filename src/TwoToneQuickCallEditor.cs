@@ -163,15 +163,15 @@ public sealed class TwoToneQuickCallEditor : UserControl
 
 	private void SaveSelections()
 	{
-		this.property.tQuickCall.ucSignalType[0] = (this.comboBoxToneNumF.SelectedValue == null) ? this.property.tQuickCall.ucSignalType[0] : (byte)Convert.ToInt16(this.comboBoxToneNumF.SelectedValue.ToString());
+		this.property.tQuickCall.ucSignalType[0] = (byte)Convert.ToInt16((this.comboBoxToneNumF.SelectedValue ?? this.property.tQuickCall.ucSignalType[0]).ToString());
 		this.property.tQuickCall.ucCallIndex[0] = (byte)Convert.ToInt16(this.comboBoxSpecialType.SelectedValue.ToString());
-		this.property.tQuickCall.ucSignalType[1] = (this.comboBoxToneNumS.SelectedValue == null) ? this.property.tQuickCall.ucSignalType[1] : (byte)Convert.ToInt16(this.comboBoxToneNumS.SelectedValue.ToString());
+		this.property.tQuickCall.ucSignalType[1] = (byte)Convert.ToInt16((this.comboBoxToneNumS.SelectedValue ?? this.property.tQuickCall.ucSignalType[1]).ToString());
 		this.property.tQuickCall.ucCallIndex[1] = (byte)Convert.ToInt16(this.comboBoxSpecialS.SelectedValue.ToString());
-		this.property.tQuickCall.ucSignalType[2] = (this.comboBoxToneNumT.SelectedValue == null) ? this.property.tQuickCall.ucSignalType[2] : (byte)Convert.ToInt16(this.comboBoxToneNumT.SelectedValue.ToString());
+		this.property.tQuickCall.ucSignalType[2] = (byte)Convert.ToInt16((this.comboBoxToneNumT.SelectedValue ?? this.property.tQuickCall.ucSignalType[2]).ToString());
 		this.property.tQuickCall.ucCallIndex[2] = (byte)Convert.ToInt16(this.comboBoxSpecialF.SelectedValue.ToString());
-		this.property.tQuickCall.ucSignalType[3] = (this.comboBoxToneNumU.SelectedValue == null) ? this.property.tQuickCall.ucSignalType[3] : (byte)Convert.ToInt16(this.comboBoxToneNumU.SelectedValue.ToString());
+		this.property.tQuickCall.ucSignalType[3] = (byte)Convert.ToInt16((this.comboBoxToneNumU.SelectedValue ?? this.property.tQuickCall.ucSignalType[3]).ToString());
 		this.property.tQuickCall.ucCallIndex[3] = (byte)Convert.ToInt16(this.comboBoxSpecialD.SelectedValue.ToString());
-		this.property.tQuickCall.ucSignalType[4] = (this.comboBoxToneNumP.SelectedValue == null) ? this.property.tQuickCall.ucSignalType[4] : (byte)Convert.ToInt16(this.comboBoxToneNumP.SelectedValue.ToString());
+		this.property.tQuickCall.ucSignalType[4] = (byte)Convert.ToInt16((this.comboBoxToneNumP.SelectedValue ?? this.property.tQuickCall.ucSignalType[4]).ToString());
 		this.property.tQuickCall.ucCallIndex[4] = (byte)Convert.ToInt16(this.comboBoxSpecialL.SelectedValue.ToString());
 		this.twoToneManager.UpsertProperty(this.property, ((ConfigEditorForm)base.ParentForm).Document);
 	}
