@@ -286,7 +286,7 @@ public sealed class DeviceWriteForm
                     }
 
                     // 書込み処理開始
-                    this.backgroundWorker.RunWorkerAsync();
+                    this.backgroundWorker.RunWorkerAsync(this.passwordBox.Text.Trim());
                 }
                 else
                 {
@@ -332,7 +332,7 @@ public sealed class DeviceWriteForm
             return;
         }
         bw.ReportProgress(1);
-        string password = (string)this.Invoke(new Func<string>(() => this.passwordBox.Text.Trim()));
+        string password = (string)e.Argument;
 
         if (this.launchType == CallDefinitions.FrameCommand.Preset)
         {   // プリセット
