@@ -27,12 +27,19 @@ public class RadioLinkTests
     [Fact]
     public void WriteIsRefusedAtTheLicenceCheck()
     {
+        bool executeShown = false;
         RefusedAtTheLicenceCheck<DeviceWriteForm>("writeMenuItem", window =>
         {
             window.Show();
             RadioDataHelper helper = new RadioDataHelper();
             window.OpenChild(helper.BuildDefaultConfig(helper.GetModelList()[0]), "write.dat");
-        }, form => Ui.Field<Button>(form, "executeButton").PerformClick());
+        }, form =>
+        {
+            Button execute = Ui.Field<Button>(form, "executeButton");
+            executeShown = execute.Bottom <= form.ClientSize.Height; // the window's forced height leaves room for it
+            execute.PerformClick();
+        });
+        Assert.True(executeShown);
     }
 
     [Fact]
