@@ -153,7 +153,7 @@ public sealed class DeviceWriteForm
                 this.deviceIdGroupBox.Visible = true;
                 this.incrementPanel.Visible = true;
                 this.incrementBox.Visible = false;
-                this.deviceIdGroupBox.Controls.Remove(this.incrementBox); // Mono sizes the group box by its hidden children too
+                this.incrementBox.Dispose(); // leaves the group box, which Mono sizes by its hidden children too
                 // ウインドウサイズを強制的にリセット
                 this.Height = 193;
             }
